@@ -1,0 +1,13 @@
+using RALDEMEX.Ulysses5.DataModel;
+using Ulysses.SessionMgmt;
+using NHibernate.Expression;
+
+namespace RALDEMEX.Ulysses5.Utils.Authentication
+{
+    /// <summary>
+    /// Authenticate a user that represents a specialist
+    /// </summary>
+    public class SpecialistAuthenticator
+    {
+    }
+}

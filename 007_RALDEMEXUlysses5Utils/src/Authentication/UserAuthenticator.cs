@@ -1,0 +1,12 @@
+using Ulysses.SessionMgmt;
+using NHibernate;
+using NHibernate.Expression;
+using RALDEMEX.Ulysses5.DataModel;
+using RALDEMEX.Ulysses5.Utils.Sql;
+
+namespace RALDEMEX.Ulysses5.Utils.Authentication
+{
+	class UserAuthenticator
+	{
+	}
+}

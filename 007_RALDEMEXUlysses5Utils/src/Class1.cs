@@ -1,0 +1,6 @@
+namespace RALDEMEX.Ulysses5.Utils
+{
+    public class Class1
+    {
+    }
+}
