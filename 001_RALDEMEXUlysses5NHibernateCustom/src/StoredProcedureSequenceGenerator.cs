@@ -44,8 +44,8 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 
 			// Enlisting only a transaction that is still open makes the fetch run inside the
 			// session's current work.
-			if (null != session.Transaction && false == session.Transaction.WasCommitted && false == session.Transaction.WasRolledBack)
-				session.Transaction.Enlist(command);
+			if (null != session.ConnectionManager.Transaction && false == session.ConnectionManager.Transaction.WasCommitted && false == session.ConnectionManager.Transaction.WasRolledBack)
+				session.ConnectionManager.Transaction.Enlist(command);
 
 			command.ExecuteNonQuery();
 
@@ -55,10 +55,10 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 		// If user wants to set their own SP name, they can set it explicitly
 		static readonly string StoredProcedureParamName = "stored_procedure";
 		static readonly string TargetTableParamName = "target_table";
-		public void Configure(IType type,IDictionary parms,Dialect dialect)
+		public void Configure(IType type,System.Collections.Generic.IDictionary<string,string> parms,Dialect dialect)
 		{
 		    // An explicit name wins even when target_table is also given.
-		    if (parms.Contains(StoredProcedureParamName))
+		    if (parms.ContainsKey(StoredProcedureParamName))
                 m_storedProcName = (string)parms[StoredProcedureParamName];
             else
             {

@@ -6,7 +6,7 @@
 using System;
 using System.Data;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.UserTypes;
 using NHibernate.Type;
 using NHibernate.SqlTypes;
 
@@ -70,6 +70,10 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 			// "ABC  " equals "ABC", but leading spaces still count, and null equals only null.
 			return (x != null && y != null) ? x.ToString().TrimEnd (new char[0]) == y.ToString().TrimEnd (new char[0]) : x == null && y == null;
 		}// end of function Equals
+		public int GetHashCode(object x) { return x == null ? 0 : x.ToString().TrimEnd (new char[0]).GetHashCode(); }
+		public object Replace(object original,object target,object owner) { return original; }
+		public object Assemble(object cached,object owner) { return cached; }
+		public object Disassemble(object value) { return value; }
 
 		public object NullSafeGet(IDataReader rs,string[] names,object owner)
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RALDEMEX.Ulysses5.DataModel;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using Ulysses.SessionMgmt;
 using System.Collections;
 
@@ -26,7 +26,7 @@ namespace RALDEMEX.Ulysses5.Utils
         {
             m_customParams.Clear();
 
-            using (NHibernate.ISession session = SessionContext.SessionManager.GetSession())
+            using (global::NHibernate.ISession session = SessionContext.SessionManager.GetSession())
             {
                 IList customParams = SessionContext.Session.CreateCriteria(typeof(CustomParam)).List();
 

@@ -1,5 +1,5 @@
 using RALDEMEX.Ulysses5.DataModel;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using Ulysses.SessionMgmt;
 
 namespace RALDEMEX.Ulysses5.Utils

@@ -1,4 +1,5 @@
 using System.Runtime.Remoting.Lifetime;
+using Castle.DynamicProxy;
 
 namespace Castle.Core.Interceptor
 {

@@ -4,7 +4,7 @@
  */
 using System;
 using RALDEMEX.Ulysses5.DataModel;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using Ulysses.SessionMgmt;
 using Nullables;
 

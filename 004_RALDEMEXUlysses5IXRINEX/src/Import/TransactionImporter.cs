@@ -18,7 +18,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
     using RALDEMEX.Ulysses5.Services.Queuing;
     using RALDEMEX.Ulysses5.Services.Queuing.Generics;
     using Castle.Facilities.NHibernateIntegration;
-    using NHibernate;
+    using global::NHibernate;
     using RALDEMEX.Ulysses5.DataModel;
     using Ulysses.SessionMgmt;
     using Ulysses.SessionMgmt.Impl;
@@ -476,7 +476,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
             // customer and sales team names are copied along with their ids.
             if (null != customer) {
                 si.CustomerId = customer.CustomerId;
-                si.Customer = customer.CustomerName;
+                si.CustomerName = customer.CustomerName;
             }
             if (null != dealer)
                 si.DealerId = dealer.DealerId;

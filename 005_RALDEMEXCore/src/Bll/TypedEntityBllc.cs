@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using RALDEMEX.Core.Entities;
 using RALDEMEX.Core.Utils;
 

@@ -11,7 +11,8 @@ using System.Collections.Generic;
 using log4net;
 using Castle.Facilities.NHibernateIntegration;
 using Castle.MicroKernel;
-using Castle.Model.Configuration;
+using Castle.MicroKernel.SubSystems.Naming;
+using Castle.Core.Configuration;
 using NHibernate.Cfg;
 using NHibernate;
 using System.Reflection;
@@ -67,7 +68,7 @@ namespace RALDEMEX.Core.CastleExtension
 						}
 						// The old component is removed before the rebuilt factory is added,
 						// because the kernel will not hold two components under one id.
-						Kernel.RemoveComponent(id);//remove the existing component registered under this id
+						RemoveComponent(id);//remove the existing component registered under this id
 						Kernel.AddComponentInstance(id, typeof(ISessionFactory), cfg.BuildSessionFactory());//add new instance in its place
 					}
 				}
@@ -117,7 +118,7 @@ namespace RALDEMEX.Core.CastleExtension
 		public void RemoveFactory(string factoryId)
 		{
 			//remove the config
-			Kernel.RemoveComponent(String.Format("{0}.cfg", factoryId));
+			RemoveComponent(String.Format("{0}.cfg", factoryId));
 
 			//close the factory and remove it
 			if (Kernel.HasComponent(factoryId))
@@ -134,8 +135,24 @@ namespace RALDEMEX.Core.CastleExtension
 					if (m_log.IsErrorEnabled)
 						m_log.Error(string.Format("Error closing the '{0}' ISessionFactory", factoryId), e);
 				}
-				Kernel.RemoveComponent(factoryId);
+				RemoveComponent(factoryId);
 			}
+		}
+
+		/// <summary>
+		/// Windsor 3 has no Kernel.RemoveComponent, so the naming subsystem's maps are emptied and
+		/// every other handler is registered in them again, in its old order. The name is then
+		/// free, and lookups by service fall to the remaining handlers. An unknown name does nothing.
+		/// </summary>
+		private void RemoveComponent(string name)
+		{
+			INamingSubSystem naming = (INamingSubSystem) Kernel.GetSubSystem(SubSystemConstants.NamingKey);
+			IHandler[] handlers = naming.GetAllHandlers();
+			foreach (string map in new string[] {"name2Handler", "service2Handler"})
+				((System.Collections.IDictionary) typeof (DefaultNamingSubSystem).GetField(map, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(naming)).Clear();
+			foreach (IHandler handler in handlers)
+				if (handler.ComponentModel.Name != name)
+					naming.Register(handler);
 		}
 
 		/// <summary>

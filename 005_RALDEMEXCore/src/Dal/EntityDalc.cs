@@ -10,8 +10,8 @@ namespace RALDEMEX.Core.Dal
 {
 	using System;
 	using System.Collections.Generic;
-	using ExpressionCriterion = NHibernate.Expression.Expression;
-	using ICriterion = NHibernate.Expression.ICriterion;
+	using ExpressionCriterion = NHibernate.Criterion.Expression;
+	using ICriterion = NHibernate.Criterion.ICriterion;
 	using ISession = NHibernate.ISession;
 	using ICriteria = NHibernate.ICriteria;
 	using IType = NHibernate.Type.IType;
@@ -91,7 +91,7 @@ namespace RALDEMEX.Core.Dal
 					try
 					{
 						// retry with GUID
-						result = (IEntity)crit.Add(ExpressionCriterion.Eq(entityType.Name + "Id", g)).UniqueResult();
+						result = (IEntity)CreateCriteria(entityType).Add(ExpressionCriterion.Eq(entityType.Name + "Id", g)).UniqueResult();
 					}
 					catch (Exception)
 					{

@@ -196,7 +196,7 @@ namespace RALDEMEX.Core.SessionManagement
 				{
 					nhSessionFactory = "nhibernate.sessionfactory";
 				}
-				Configuration nhConfig = Context.Container.Resolve( nhSessionFactory + ".cfg" ) as Configuration;
+				Configuration nhConfig = Context.Container.Resolve<object>( nhSessionFactory + ".cfg" ) as Configuration;
 
 				// The as cast yields null when the resolved component is not a Configuration,
 				// which is reported as a RaldemexException.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using RALDEMEX.Ulysses5.DataModel;
 using Ulysses.SessionMgmt;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using System.Collections;
 
 namespace RALDEMEX.Ulysses5.Utils.Authentication

@@ -1,6 +1,6 @@
 using RALDEMEX.Ulysses5.DataModel;
 using Ulysses.SessionMgmt;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace RALDEMEX.Ulysses5.Utils.Authentication
 {

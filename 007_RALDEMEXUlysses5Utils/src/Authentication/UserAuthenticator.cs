@@ -1,6 +1,6 @@
 using Ulysses.SessionMgmt;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using RALDEMEX.Ulysses5.DataModel;
 using RALDEMEX.Ulysses5.Utils.Sql;
 

@@ -5,7 +5,7 @@ using System.Runtime.Remoting;
 using RALDEMEX.Ulysses5.DataModel;
 using RALDEMEX.Ulysses5.Utils.Profile;
 using Ulysses.SessionMgmt;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace RALDEMEX.Ulysses5.Utils.Profile
 {

@@ -11,7 +11,7 @@ namespace RALDEMEX.Ulysses5.Utils.Sql
     {
         public static string MassageSql(string sql)
         {
-            if (SessionContext.Session.SessionFactory.Dialect.GetType().Name.ToUpper().Contains("MSSQL"))
+            if (((global::NHibernate.Engine.ISessionFactoryImplementor)SessionContext.Session.SessionFactory).Dialect.GetType().Name.ToUpper().Contains("MSSQL"))
             {
                 // swap out any occurances of || with the MS SQL concat operator (+)
                 sql = sql.Replace("||", "+");

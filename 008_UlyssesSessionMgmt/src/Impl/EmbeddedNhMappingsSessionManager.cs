@@ -56,6 +56,11 @@ namespace Ulysses.SessionMgmt.Impl
 			return m_mappedTypes[shortName];
 		}
 		
+		public Dictionary<string, string> GetColumnToAttributeMappings(string shortEntityName)
+		{
+			return NHibernateIoCSessionManager.GetFactorySessionManager(m_sessionFactory).GetColumnToAttributeMappings(shortEntityName);
+		}
+		
 		public void Dispose()
 		{
 			m_sessionFactory.Close();

@@ -10,7 +10,7 @@ using System.Collections;
 using System.Collections.Generic;
 using NHibernate;
 using NHibernate.Mapping;
-using NHibernate.Persister;
+using EntityPersister = NHibernate.Persister.Entity.AbstractEntityPersister;
 
 namespace Ulysses.SessionMgmt.Impl
 {
@@ -26,19 +26,19 @@ namespace Ulysses.SessionMgmt.Impl
 		{
 			m_factory = factory;
 			m_mappedTypes = new Dictionary<string,System.Type>();
-			IDictionary metadata = m_factory.GetAllClassMetadata();
+			IDictionary<string, NHibernate.Metadata.IClassMetadata> metadata = m_factory.GetAllClassMetadata();
 			foreach (Object value in metadata.Values)
 			{
-				if (value is NHibernate.Persister.EntityPersister)
+				if (value is EntityPersister)
 				{
-					NHibernate.Persister.EntityPersister persister = value as EntityPersister;
-					string longName = persister.ClassName;
+					EntityPersister persister = value as EntityPersister;
+					string longName = persister.EntityName;
 					string[] segments = longName.Split('.');
 					// Example: class name "A.B.Order" splits into segments ending in "Order",
 					// which becomes the key; a later class whose last segment is also "Order"
 					// replaces the earlier entry.
 					string shortName = segments[segments.Length-1];
-					m_mappedTypes[shortName] = persister.ClassMetadata.MappedClass;
+					m_mappedTypes[shortName] = persister.GetMappedClass(EntityMode.Poco);
 				}
 			}
 		}

@@ -145,12 +145,12 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
                 if(!String.IsNullOrEmpty(value))
                 {
                     // Entries that are blank after trimming are dropped, and the others are added
-                    // as split, e.g. "Code, Name" adds "Code" and " Name".
+                    // trimmed, e.g. "Code, Name" adds "Code" and "Name".
                     string[] propz = value.Split(',');
                     foreach(string prop in propz)
                     {
                         if(!String.IsNullOrEmpty(prop.Trim()))
-                            UpdateKeys.Add(prop);
+                            UpdateKeys.Add(prop.Trim());
                     }
                 }
             }

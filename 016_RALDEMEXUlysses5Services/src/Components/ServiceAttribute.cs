@@ -52,7 +52,7 @@ namespace RALDEMEX.Ulysses5.Services.Components
 			:base(name, description)
 		{
 		}
-		public GenericServiceAttribute (string name, string description, bool includeDataModel, Type[] types)
+		public GenericServiceAttribute (string name, string description, bool includeDataModel, params Type[] types)
 			: base(name, description)
 		{
 			// A null array is accepted and leaves the list empty; entries are copied, so later

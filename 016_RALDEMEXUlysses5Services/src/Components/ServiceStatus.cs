@@ -13,6 +13,8 @@ namespace RALDEMEX.Ulysses5.Services.Components
         Running,
         Waiting,
         Sleeping,
-        Stopped
+        Stopped,
+        Busy,
+        Started
     }
 }

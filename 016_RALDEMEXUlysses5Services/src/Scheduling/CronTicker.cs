@@ -84,13 +84,13 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
 
                     for (int i = m_lastMinute == 59 ?0: m_lastMinute + 1; i <= nowish.Minute; i++)
                     {
-                        // The current month, day of month, weekday, hour and minute must all be
-                        // allowed.
+                        // The current month, day of month, weekday and hour, and minute i, must all
+                        // be allowed.
                         if (Contains(m_months, nowish.Month) &&
                                Contains(m_monthDays, getMonthDay(nowish)) &&
                                Contains(m_weekDays,getWeekDay( nowish)) &&
                                 Contains(m_hours, nowish.Hour) &&
-                               Contains(m_minutes, nowish.Minute))
+                               Contains(m_minutes, i))
                         {
                             m_lastMinute = nowish.Minute;
                             return;

@@ -32,7 +32,7 @@ namespace RALDEMEX.Ulysses5.Utils.Profile.XmlUtils
 				.Replace("\\n", "\n" )
 				.Replace("\\r", "\r" )
 				.Replace("&ret;", "\n" )
-				.Replace("&tab;", "\r" )
+				.Replace("&tab;", "\t" )
 				.Replace("&amp;", "&" )
 				.Replace("\\\\", "\\" );
 		}

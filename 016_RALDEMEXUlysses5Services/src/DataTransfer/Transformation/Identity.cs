@@ -42,7 +42,7 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation
 				return source [sf];
 			}
 			// A dotted name such as a.b walks nested dictionaries, so with source {a: {b: 5}} it
-			// returns 5; the walk stops at a segment whose value is not a dictionary.
+			// writes and returns 5; the walk stops at a segment whose value is not a dictionary.
 			if (sf.Contains (".")) {
 				string[] path = sf.Split ('.');
 				IDictionary<string, object> current = source;
@@ -62,7 +62,7 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation
 					}
 				}
 				if (null != value)
-					return value;
+					return destination [DestinationField] = value;
 			}
 			// Reaching this point means nothing was found: it throws when ThrowIfNoData is set and
 			// otherwise returns null.

@@ -6,7 +6,7 @@ using System;
 
 namespace RALDEMEX.Ulysses5.Services.Queuing.Generics
 {
-	public class MessageEventArgs<T> : EventArgs
+	public partial class MessageEventArgs<T> : EventArgs
 	{
 		private IMessage<T> m_message;
 		public virtual IMessage<T> Message {

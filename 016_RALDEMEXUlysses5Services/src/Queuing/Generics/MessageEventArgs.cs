@@ -8,14 +8,8 @@ using RALDEMEX.Ulysses5.Services.DataAccess;
 using RALDEMEX.Ulysses5.Services.ServiceCollection;
 namespace RALDEMEX.Ulysses5.Services.Queuing.Generics
 {
-    public class MessageEventArgs<T>:EventArgs
+    public partial class MessageEventArgs<T>:EventArgs
     {
-        private IMessage<T> m_message;
-        public virtual IMessage<T> Message
-        {
-            get { return m_message; }
-            set { m_message = value; }
-        }
         private bool m_processed;
 
         /// <summary>
@@ -26,12 +20,6 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Generics
         {
             get { return m_processed; }
             set { m_processed = value; }
-        }
-        public MessageEventArgs()
-        { }
-        public MessageEventArgs(IMessage<T> message)
-        {
-            m_message = message;
         }
     }
 }

@@ -48,9 +48,9 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation.Complex
 
         /// <summary>
         /// Mappings run in list order, each reading the unchanged source and writing into the one
-        /// shared subdict. The destination argument is never written, so callers must use the
-        /// returned dictionary. Mappings must be set before this runs because the loop enumerates
-        /// it directly.
+        /// shared subdict. The destination argument gets it only under DestinationField, when set,
+        /// so callers otherwise use the returned dictionary. Mappings must be set before this runs
+        /// because the loop enumerates it directly.
         /// </summary>
         public object Transform(IDictionary<string, object> source, IDictionary<string, object> destination)
         {
@@ -60,6 +60,7 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation.Complex
                 mapping.Transformation.Transform(source, subdict);
             }
             
+            if (!string.IsNullOrEmpty(DestinationField)) destination[DestinationField] = subdict;
             return subdict;
         }
     }

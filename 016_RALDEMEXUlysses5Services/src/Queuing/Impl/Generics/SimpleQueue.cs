@@ -25,8 +25,8 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
     public abstract class SimpleQueue<T, V> : IMessageQueue<T,V> , IQueueStatProvider
     {
         /// <summary>
-        /// Maps each subscriber to the last node it consumed. A null position means nothing
-        /// consumed since subscribing to an empty queue, and GetNext then offers the newest node.
+        /// Maps each subscriber to the last node it consumed. A subscriber of an empty queue starts
+        /// at the placeholder tail, so GetNext then offers the first node.
         /// </summary>
         private IDictionary<IMessageSubscriber<V>, MessageNode<V>> m_subscribers;
         /// <summary>
@@ -35,9 +35,10 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
         /// </summary>
         private IList<EventWaitHandle> m_waiters;
         /// <summary>
-        /// Tail of the chain; every new node is linked after it.
+        /// Tail of the chain; every new node is linked after it. An empty queue holds a placeholder
+        /// node with Index -1.
         /// </summary>
-        private MessageNode<V> m_lastMessage;
+        private MessageNode<V> m_lastMessage = new MessageNode<V>() { Index = -1 };
         protected log4net.ILog m_logger = log4net.LogManager.GetLogger(typeof(SimpleQueue<T,V>).Name);
         
         public SimpleQueue()
@@ -212,8 +213,8 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
 
 
         /// <summary>
-        /// Returns the node after the subscriber's position, or the tail when the position is null;
-        /// a null result means nothing new. Callers hold the lock.
+        /// Returns the node after the subscriber's position; a null result means nothing new.
+        /// Callers hold the lock.
         /// </summary>
         private MessageNode<V> GetNext(IMessageSubscriber<V> subscriber)
         {
@@ -247,7 +248,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
                 data.LastMessageIndex = null == m_lastMessage? 0 : m_lastMessage.Index+1;
                 data.FirstMessageIndex = data.LastMessageIndex;
                 // FirstMessageIndex drops to the lowest consumed position: subscribers at Index 4
-                // and 7 with tail 9 give 5. Subscribers with null positions are skipped.
+                // and 7 with tail 9 give 5. A subscriber that consumed nothing gives 0.
                 foreach (IMessageSubscriber<V> subscriber in m_subscribers.Keys)
                 {
                     MessageNode<V> node = m_subscribers[subscriber];
