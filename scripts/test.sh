@@ -4,6 +4,8 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# the servers' settings (scripts/servers.env), for the tests that use the database and the mail servers
+set -a; . scripts/servers.env; set +a
 dotnet build Ulysses5.slnx -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &

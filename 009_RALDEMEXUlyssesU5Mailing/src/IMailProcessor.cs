@@ -1,6 +1,8 @@
 /*
  * The status codes pair delete or keep with continue or abort: bit 0 means abort, and bit 1 means
- * keep.
+ * keep. The names the listener uses stand for the same codes: Success deletes and continues,
+ * Unusable deletes and aborts, SuccessAndContinue keeps and continues, UnknownMessage, Error and
+ * TemporaryError keep and abort, Fatal is a fatal failure.
  */
 namespace RALDEMEX.Ulysses.U5.Mailing
 {
@@ -10,7 +12,14 @@ namespace RALDEMEX.Ulysses.U5.Mailing
 		DeleteAndAbort = 0x1,
 		KeepAndContinue = 0x2,
 		KeepAndAbort = 0x3,
-		FatalFailure = 0x4
+		FatalFailure = 0x4,
+		Success = DeleteAndContinue,
+		Unusable = DeleteAndAbort,
+		SuccessAndContinue = KeepAndContinue,
+		UnknownMessage = KeepAndAbort,
+		Error = KeepAndAbort,
+		TemporaryError = KeepAndAbort,
+		Fatal = FatalFailure
 	}
 
 	public interface IMailProcessor

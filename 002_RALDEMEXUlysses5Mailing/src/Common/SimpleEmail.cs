@@ -6,6 +6,7 @@
  */
 using System.Collections.Generic;
 using RALDEMEX.Ulysses5.Services.Common;
+using MailAddress = RALDEMEX.Ulysses.U5.Mailing.MailAddress;
 
 namespace RALDEMEX.Ulysses5.Mailing.Common
 {

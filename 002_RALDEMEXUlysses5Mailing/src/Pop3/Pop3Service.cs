@@ -12,7 +12,7 @@ using RALDEMEX.Ulysses5.Mailing.Common;
 using RALDEMEX.Ulysses5.Services.Components;
 using RALDEMEX.Ulysses5.Services.Queuing;
 using RALDEMEX.Ulysses5.Services.Queuing.Generics;
-using ADDRESS = RALDEMEX.Ulysses5.Mailing.Common.MailAddress;
+using ADDRESS = RALDEMEX.Ulysses.U5.Mailing.MailAddress;
 using ATTACHMENT = RALDEMEX.Ulysses5.Mailing.Common.MailAttachment;
 using EMAIL = RALDEMEX.Ulysses5.Mailing.Common.SimpleEmail;
 

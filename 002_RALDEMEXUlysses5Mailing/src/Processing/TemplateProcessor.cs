@@ -12,6 +12,7 @@ using NVelocity.Context;
 using NVelocity.App;
 using RALDEMEX.Ulysses5.Mailing.Common;
 using RALDEMEX.Ulysses5.Services.Common;
+using MailAddress = RALDEMEX.Ulysses.U5.Mailing.MailAddress;
 
 namespace RALDEMEX.Ulysses5.Mailing.Processing
 {

@@ -15,7 +15,7 @@ using DNOAddress = DotNetOpenMail.EmailAddress;
 using RALDEMEX.Ulysses5.Services.Components;
 using RALDEMEX.Ulysses5.Services.Queuing.Generics;
 using EMAIL = RALDEMEX.Ulysses5.Mailing.Common.SimpleEmail;
-using ADDRESS = RALDEMEX.Ulysses5.Mailing.Common.MailAddress;
+using ADDRESS = RALDEMEX.Ulysses.U5.Mailing.MailAddress;
 using ATTACHMENT = RALDEMEX.Ulysses5.Mailing.Common.MailAttachment;
 
 

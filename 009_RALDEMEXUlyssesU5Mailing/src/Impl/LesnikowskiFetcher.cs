@@ -109,18 +109,18 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl
             }
             foreach (MailBox mb in msg.To)
             {
-                qmsg.ToAddresses.Add(new MailAddress(mb.Name + "<" + mb.Address + ">"));
+                qmsg.ToAddresses.Add(new MailAddress(mb.Name, mb.Address));
             }
             foreach (MailBox mb in msg.Cc)
             {
-                qmsg.CcAddresses.Add(new MailAddress(mb.Name + "<" + mb.Address + ">"));
+                qmsg.CcAddresses.Add(new MailAddress(mb.Name, mb.Address));
             }
             foreach (MailBox mb in msg.Bcc)
             {
-                qmsg.BccAddresses.Add(new MailAddress(mb.Name + "<" + mb.Address + ">"));
+                qmsg.BccAddresses.Add(new MailAddress(mb.Name, mb.Address));
             }
             if (msg.Sender != null)
-                qmsg.Sender = new MailAddress(msg.Sender.Name + "<" + msg.Sender.Address + ">");
+                qmsg.Sender = new MailAddress(msg.Sender.Name, msg.Sender.Address);
             if (null != msg.HtmlData)
                 qmsg.HtmlBody = msg.HtmlDataString;
 

@@ -64,11 +64,11 @@ namespace RALDEMEX.Ulysses.MailListener
 
         private void ConfigureServices()
         {
-            IWindsorContainer configuableContainer = new WindsorContainer( new XmlInterpreter( new Castle.Model.Resource.ConfigResource() ) );
-            Castle.Model.Configuration.IConfiguration[] configuredComponents = configuableContainer.Kernel.ConfigurationStore.GetComponents();
+            IWindsorContainer configuableContainer = new WindsorContainer( new XmlInterpreter( new Castle.Core.Resource.ConfigResource() ) );
+            Castle.Core.Configuration.IConfiguration[] configuredComponents = configuableContainer.Kernel.ConfigurationStore.GetComponents();
 
             m_mailers = new List<MailingContext>();
-            foreach( Castle.Model.Configuration.IConfiguration componentConfig in configuredComponents )
+            foreach( Castle.Core.Configuration.IConfiguration componentConfig in configuredComponents )
             {
                 try
                 {
@@ -78,7 +78,7 @@ namespace RALDEMEX.Ulysses.MailListener
                     // exception is swallowed so one bad entry does not stop the rest.
                     if( t == typeof( MailingContext ) )
                     {
-                        MailingContext context = configuableContainer.Resolve( componentConfig.Attributes["id"] ) as MailingContext;
+                        MailingContext context = configuableContainer.Resolve( componentConfig.Attributes["id"], typeof( MailingContext ) ) as MailingContext;
                         if( context != null )
                             m_mailers.Add( context );
                     }
@@ -126,7 +126,12 @@ namespace RALDEMEX.Ulysses.MailListener
                 // MailingContext.Current.
                 MailingContext.SetCurrentContext( ctx );
                 MailingContext.Current.Processor.GlobalSetup();
-                CheckMails();
+            }
+            // CheckMails walks every context itself, so it runs once for the whole pass.
+            CheckMails();
+            foreach( MailingContext ctx in m_mailers )
+            {
+                MailingContext.SetCurrentContext( ctx );
                 MailingContext.Current.Processor.GlobalTearDown();
             }
         }

@@ -142,7 +142,7 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
 
                 doc.LoadXml(body);
 
-                XmlNode mainNode = doc.ChildNodes.Item(0);
+                XmlNode mainNode = doc.DocumentElement;
 
                 string email = mainNode.ChildNodes.Item(0).FirstChild.Value;
                 string phone = mainNode.ChildNodes.Item(1).FirstChild.Value;
@@ -192,12 +192,14 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
             if (null == contacts || contacts.Count == 0)
             {
                 IDictionary<string, object> parameters = new Dictionary<string, object>();
+                IDictionary<string, object> message = new Dictionary<string, object>();
 
-                parameters["message.Email"] = email;
-                parameters["message.Phone"] = phone;
-                parameters["message.Category"] = category;
-                parameters["message.Subject"] = description;
-                parameters["message.Body"] = remarks;
+                parameters["message"] = message;
+                message["Email"] = email;
+                message["Phone"] = phone;
+                message["Category"] = category;
+                message["Subject"] = description;
+                message["Body"] = remarks;
 
                 try
                 {

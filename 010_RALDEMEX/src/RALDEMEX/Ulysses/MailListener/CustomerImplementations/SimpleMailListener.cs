@@ -366,7 +366,7 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
 					SessionContext.Session.Transaction.Commit();
 				}
 
-				return MessageProcessedStatus.UnknownMessage;
+				return MessageProcessedStatus.Success;
 			}
 			catch (Exception x)
 			{

@@ -235,6 +235,8 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
 
         public void BatchCompleted()
         {
+            // The receipt notes are saved outside a transaction, so they are written here.
+            global::Ulysses.SessionMgmt.SessionContext.FlushSession();
         }
 
         public void GlobalSetup()

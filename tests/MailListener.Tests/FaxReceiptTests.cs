@@ -1,0 +1,47 @@
+using System.Linq;
+using RALDEMEX.Ulysses5.DataModel;
+using Xunit;
+using static RALDEMEX.Ulysses.MailListener.Tests.Servers;
+
+namespace RALDEMEX.Ulysses.MailListener.Tests
+{
+	/// <summary>WelderiaFaxReceipts as the faxes mailbox's processor.</summary>
+	[Collection("mail servers")]
+	public class FaxReceiptTests
+	{
+		private static Note SentFax(string userEmail)
+		{
+			Username user = Save(new Username { UsernameName = Unique("u"), Email = userEmail });
+			return Save(new Note { Screen = "WORK_ORDER", ShortDescription = "Fax sent", WorkOrderId = 42, UsernameId = user.UsernameId });
+		}
+
+		[Fact]
+		public void ReceiptsBecomeNotesAndGoToTheNotesUser()
+		{
+			string userEmail = Unique("staff") + "@example.com";
+			Note fax = SentFax(userEmail);
+			Drop("faxes", Mail("fax@example.com", "faxes@example.com", "Fax delivered Re: ReceiptId:" + fax.NoteId, "Delivered."));
+			Drop("faxes", Mail("fax@example.com", "faxes@example.com", "Unsuccessful fax transmission Re: ReceiptId:" + fax.NoteId, "Busy."));
+
+			RunListener();
+
+			Note[] receipts = Find<Note>("WorkOrderId", (Nullables.NullableInt32)42).Where(n => n.UsernameId == fax.UsernameId && n.NoteId != fax.NoteId).OrderBy(n => n.NoteId).ToArray();
+			Assert.Equal(new[] { 2, 3 }, receipts.Select(n => n.NotesTypeId.Value).ToArray());
+			Assert.Equal("Delivered.", receipts[0].NoteContent.Trim());
+			Assert.Equal(new[] { "Fax delivered Re: ReceiptId:" + fax.NoteId, "Fax receipt: Unsuccessful fax transmission Re: ReceiptId:" + fax.NoteId },
+				SentTo(userEmail).Select(m => m.Subject).ToArray());
+		}
+
+		[Fact]
+		public void ReceiptForMissingNoteGoesToAdministrator()
+		{
+			string subject = Unique("Fax ") + " Re: ReceiptId:99999999";
+			Drop("faxes", Mail("fax@example.com", "faxes@example.com", subject, "?"));
+
+			RunListener();
+
+			Assert.Equal("[Ulysses Forward] Fax receipt: " + subject, SentTo("admin@example.com").Last().Subject);
+			Assert.Equal(0, Waiting("faxes"));
+		}
+	}
+}
