@@ -11,7 +11,7 @@ db=$HOST/$FB_PORT:$DB_FILE
 if ! (exec 3<>/dev/tcp/$HOST/$FB_PORT) 2>/dev/null; then
   sed -i "s/^#\?RemoteServicePort.*/RemoteServicePort = $FB_PORT/" /etc/firebird/3.0/firebird.conf
   install -d -o firebird -g firebird /run/firebird3.0
-  runuser -u firebird -- /usr/sbin/fbguard -daemon -forever
+  runuser -u firebird -- /usr/sbin/fbguard -daemon -forever </dev/null >/dev/null 2>&1
   for i in $(seq 50); do (exec 3<>/dev/tcp/$HOST/$FB_PORT) 2>/dev/null && break; sleep 0.2; done
 fi
 [ -f "$DB_FILE" ] && gfix -shut full -force 0 -user SYSDBA -password "$ISC_PASSWORD" "$db"

@@ -44,8 +44,8 @@ CONF
 dovecot -c "$conf/dovecot.conf" stop 2>/dev/null || true
 pkill -f "aiosmtpd.*$HOST:$SMTP_PORT" 2>/dev/null || true
 sleep 0.5
-dovecot -c "$conf/dovecot.conf"
-nohup /usr/bin/python3 -m aiosmtpd -n -l "$HOST:$SMTP_PORT" -c aiosmtpd.handlers.Mailbox "$MAIL_DIR/smtp" > "$MAIL_DIR/smtp.log" 2>&1 &
+dovecot -c "$conf/dovecot.conf" </dev/null >>"$conf/dovecot.log" 2>&1
+nohup /usr/bin/python3 -m aiosmtpd -n -l "$HOST:$SMTP_PORT" -c aiosmtpd.handlers.Mailbox "$MAIL_DIR/smtp" </dev/null > "$MAIL_DIR/smtp.log" 2>&1 &
 for i in $(seq 50); do
   (exec 3<>/dev/tcp/$HOST/$POP3_PORT) 2>/dev/null && (exec 3<>/dev/tcp/$HOST/$SMTP_PORT) 2>/dev/null && { echo "mail servers up: pop3 $HOST:$POP3_PORT, smtp $HOST:$SMTP_PORT"; exit 0; }
   sleep 0.2
