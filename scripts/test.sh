@@ -17,7 +17,7 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 out=$(mktemp)
 mono "$runner" tests/bin/*/*.Tests.dll -nologo -noshadow 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
-read -r passed failed < <(awk '/^ +[^ ].*Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+/ && !/GRAND TOTAL/ {
+read -r passed failed < <(awk '/^ +[^ ].*Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+/ && !/GRAND TOTAL/ {
     gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Errors:") e = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Skipped:") s = $(i+1) }
     P += t - f - s; F += f + e } END { print P + 0, F + 0 }' "$out")
 rm -f "$out"
