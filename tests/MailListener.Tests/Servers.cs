@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -46,10 +45,7 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 			m.From.Add(MailboxAddress.Parse(from));
 			m.To.Add(MailboxAddress.Parse(to));
 			m.Subject = subject;
-			if (text != null)
-				m.Body = new TextPart("plain") { Text = text };
-			else
-				m.Body = new TextPart("plain") { Text = "" };
+			m.Body = new TextPart("plain") { Text = text ?? "" };
 			return m;
 		}
 
@@ -146,7 +142,6 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 			info.WorkingDirectory = dir;
 			info.UseShellExecute = false;
 			info.RedirectStandardOutput = true;
-			info.RedirectStandardError = false;
 			return Process.Start(info);
 		}
 
