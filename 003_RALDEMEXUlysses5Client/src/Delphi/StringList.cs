@@ -248,9 +248,9 @@ namespace RALDEMEX.Ulysses5.Client.Delphi
             StringBuilder sb = new StringBuilder();
 
             sb.Append(base.ToString());
-            // Each chained message follows a CRLF, then the separator line and its line ending.
-            // Parse splits on that separator followed by CRLF.
-            if (m_next != null) sb.Append("\r\n").AppendLine("<%-STRINGLIST SEPARATOR-%>").Append(m_next.ToString());
+            // Each chained message follows a CRLF, then the separator line and a CRLF on every
+            // platform, which is what Parse splits on.
+            if (m_next != null) sb.Append("\r\n").Append("<%-STRINGLIST SEPARATOR-%>\r\n").Append(m_next.ToString());
 
             return sb.ToString();
         }

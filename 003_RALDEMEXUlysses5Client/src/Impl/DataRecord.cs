@@ -21,8 +21,7 @@ namespace RALDEMEX.Ulysses5.Client.Impl
 
         public IDataField FindField(string fieldName)
         {
-            // The name is lower-cased before lookup, so it matches only keys stored in lower case,
-            // such as names produced by CreateField.
+            // Names are kept lower-cased, so the lookup ignores case.
             fieldName = fieldName.ToLower();
             if (m_fieldsByName.ContainsKey(fieldName))
                 return m_fieldsByName[fieldName];
@@ -36,9 +35,9 @@ namespace RALDEMEX.Ulysses5.Client.Impl
 
         public IDataField this[string index]
         {
-            // Exact-match lookup with no lower-casing; an absent name throws KeyNotFoundException,
-            // whereas FindField returns null.
-            get { return m_fieldsByName[index]; }
+            // Ignores case like FindField; an absent name throws KeyNotFoundException, whereas
+            // FindField returns null.
+            get { return m_fieldsByName[index.ToLower()]; }
         }
 
         public void AddField(IDataField field)
@@ -47,7 +46,7 @@ namespace RALDEMEX.Ulysses5.Client.Impl
                 throw new DuplicateKeyException("the data record already contains a field named " + field.FieldName);
 
             m_fields.Add(field);
-            m_fieldsByName[field.FieldName] = field;
+            m_fieldsByName[field.FieldName.ToLower()] = field;
 
             // Clears the dirty flag so the field joins the record marked as unchanged.
             if (field is DataField)

@@ -37,17 +37,20 @@ namespace RALDEMEX.Ulysses5.Client.Rules
 
         #region ExecuteRules
         /// <summary>
-        /// A key with no handlers does nothing. Each handler receives the lower-cased key, and an
-        /// exception from one handler stops the handlers after it.
+        /// A key with no handlers does nothing and answers true. Each handler receives the
+        /// lower-cased key; all of them run, and the answer is false when any of them returns
+        /// false. An exception from one handler stops the handlers after it.
         /// </summary>
-        public void ExecuteRecordRules(string ruleKey, IDataRecord dataRecord, SearchMessage message)
+        public bool ExecuteRecordRules(string ruleKey, IDataRecord dataRecord, SearchMessage message)
         {
+            bool rc = true;
             ruleKey = ruleKey.ToLower();
             if (m_rules.ContainsKey(ruleKey))
             {
                 foreach (RecordRuleHandler handler in m_rules[ruleKey])
-                    handler(ruleKey, dataRecord, message);
+                    rc &= handler(ruleKey, dataRecord, message);
             }
+            return rc;
         }
         #endregion
 

@@ -537,8 +537,8 @@ namespace RALDEMEX.Core.SessionManagement
 		#region Fields
 
 		/// <summary>
-		/// Cached reference to the shared session map, which goes from manager to factory name to
-		/// session objects in registration order. Sessions fills it on first use.
+		/// The shared session map, which goes from manager to factory name to session objects in
+		/// registration order. Sessions reads it from call-context storage on every use.
 		/// </summary>
 		private IDictionary<SessionManager, IDictionary<string, IList<SessionObject>>> m_sessions = null;
 		/// <summary>
@@ -558,8 +558,8 @@ namespace RALDEMEX.Core.SessionManagement
 		m_implicitRootScope = null;
 
 		/// <summary>
-		/// Cached reference to the shared map from manager to its stack of active scopes, where the
-		/// top of the stack is the innermost scope.
+		/// The shared map from manager to its stack of active scopes, where the top of the stack is
+		/// the innermost scope. ActiveScopes reads it from call-context storage on every use.
 		/// </summary>
 		private IDictionary<SessionManager, Stack<SessionManagerScopeData>>
 		m_activeScopes;
@@ -572,10 +572,9 @@ namespace RALDEMEX.Core.SessionManagement
 		{
 			get
 			{
-				if ( null == m_sessions )
 				{
 					// The map is read from call-context storage, or created and stored there, so
-					// all calls in one context see the same session objects.
+					// all calls in one context, and only they, see the same session objects.
 					m_sessions = ( IDictionary<SessionManager, IDictionary<string, IList<SessionObject>>> )Context.CallContextStorage[ SESSIONS_CONTAINER_KEY ];
 					{
 						if ( null == m_sessions )
@@ -597,7 +596,6 @@ namespace RALDEMEX.Core.SessionManagement
 		{
 			get
 			{
-				if ( null == m_activeScopes )
 				{
 					// Same lookup as Sessions: the map is read from call-context storage or
 					// created and stored, then an empty stack is added for this manager on first

@@ -177,10 +177,10 @@ namespace RALDEMEX.Core.Transactions
 				
 				ITransaction txn = session.Transaction;
 
-				// A committed or rolled-back session transaction is replaced by a new one at the
-				// requested isolation level. An active one is wrapped, but with the owner flag
-				// false this scope never commits it.
-				if (txn == null || txn.WasCommitted || txn.WasRolledBack)
+				// A session transaction that is not active (never begun, committed or rolled back)
+				// is replaced by a new one at the requested isolation level. An active one is
+				// wrapped, but with the owner flag false this scope never commits it.
+				if (txn == null || !txn.IsActive)
 				{
 					txn = session.BeginTransaction(isolationLevel);
 					TorrenoTransaction.SetCurrentTransaction(new NhTransaction(session, txn));

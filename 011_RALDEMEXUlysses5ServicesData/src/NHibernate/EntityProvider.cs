@@ -14,6 +14,7 @@ using Ulysses.SessionMgmt.Impl;
 using System.Collections;
 using NHibernate;
 using RALDEMEX.Ulysses5.Services.Queuing;
+using RALDEMEX.Ulysses5.Services.Queuing.Generics;
 using Nullables;
 using log4net;
 using RALDEMEX.Ulysses5.Services.Scheduling;
@@ -28,7 +29,7 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
         /// Receives every fetched object; it must be set before the first tick, as RunTick
         /// publishes to it directly.
         /// </summary>
-        private IPublishable m_queue;
+        private IPublishable<object> m_queue;
         private string m_entity;
         private string m_criteria;
         private string m_updateProperty;
@@ -45,7 +46,7 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
         /// The queue into wich to publish the objects fetched
         /// </summary>
         [Property("Queue", "The queue into wich to publish the objects fetched")]
-        public IPublishable Queue
+        public IPublishable<object> Queue
         {
             get { return m_queue; }
             set { m_queue = value; }

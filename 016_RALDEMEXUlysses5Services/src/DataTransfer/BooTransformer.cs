@@ -170,7 +170,9 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer
             interpreter.SetValue("sourceQueue", SourceQueue);
             interpreter.SetValue("destinationQueue", DestinationQueue);
             interpreter.SetValue("destination", new EasyDictionary());
-            var result= interpreter.Eval(script);
+            // The Boo compiler is not thread-safe, so scripts run on different services' threads
+            // are compiled one at a time.
+            lock (typeof(InteractiveInterpreter)) interpreter.Eval(script);
         }
 
         

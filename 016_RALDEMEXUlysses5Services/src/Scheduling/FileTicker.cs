@@ -3,6 +3,7 @@
  * is created, changed, deleted or renamed.
  */
 using System.IO;
+using System.Threading;
 using RALDEMEX.Ulysses5.Services.Components;
 namespace RALDEMEX.Ulysses5.Services.Scheduling
 {
@@ -30,11 +31,21 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
 			m_fsw.NotifyFilter = NotifyFilters.FileName | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.CreationTime;
 			m_fsw.Path = WatchPath;
 			m_fsw.Filter = WatchFilter;
-			m_fsw.WaitForChanged (WatcherChangeTypes.All);
+			// Mono's watcher on Linux never ends WaitForChanged, so the wait is on the watcher's
+			// events instead.
+			m_fsw.EnableRaisingEvents = true;
+			m_changed.WaitOne ();
+			m_fsw.EnableRaisingEvents = false;
 		}
+		private AutoResetEvent m_changed = new AutoResetEvent (false);
 		public FileTicker()
 		{
 			m_fsw = new FileSystemWatcher ();
+			FileSystemEventHandler changed = delegate { m_changed.Set (); };
+			m_fsw.Changed += changed;
+			m_fsw.Created += changed;
+			m_fsw.Deleted += changed;
+			m_fsw.Renamed += delegate { m_changed.Set (); };
 		}
 	}
 }

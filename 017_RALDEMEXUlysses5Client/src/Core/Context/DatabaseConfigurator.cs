@@ -14,6 +14,7 @@ using RALDEMEX.Ulysses5.Client.Context;
 using Ulysses.SessionMgmt;
 
 namespace RALDEMEX.Ulysses5.Client.Core.Context {
+    using NHibernate = global::NHibernate;
     /// <summary>
     /// Configures NHibernate at startup. Configured through an attribute.
     /// </summary>

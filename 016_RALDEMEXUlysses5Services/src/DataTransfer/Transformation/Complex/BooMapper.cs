@@ -49,7 +49,9 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation.Complex
             InteractiveInterpreter interpreter = SetupInterpreter();
             interpreter.SetValue("source", source);
             interpreter.SetValue("destination", destination);
-            CompilerContext results = interpreter.Eval(expression );
+            // The Boo compiler is not thread-safe, so scripts run on different services' threads
+            // are compiled one at a time.
+            lock (typeof(InteractiveInterpreter)) interpreter.Eval(expression );
             return interpreter.LastValue;
         }
 

@@ -51,7 +51,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
     public class DictionaryMessage<T>: DictionaryMessage
     {
         public DictionaryMessage(IMessagePublisher publisher, T data,int depth)
-            : base(publisher, new DictionaryAdapter<T>().ToDictionary(data,depth)) { }
+            : base(publisher, new DictionaryAdapter().ToDictionary(data,depth)) { }
         /// <summary>
         /// Without a depth, one level of properties is converted.
         /// </summary>

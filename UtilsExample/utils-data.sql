@@ -1,0 +1,13 @@
+/* The rows UtilsExample.exe reads: two contacts (one a web user), custom parameters, profile 1's resources
+   (SEARCHES as plain text, WELCOME zlib-compressed, which VERSION > 10000000 says) and the customers its search finds. */
+INSERT INTO CONTACT (CONTACT_ID, FIRSTNAME, SURNAME, WEB_LOGIN, WEB_PASSWORD, WEB_USER_FLAG) VALUES (GEN_ID(GEN_CONTACT_ID, 1), 'Ann', 'Webb', 'ann.web', 'letmein', 'Y');
+INSERT INTO CONTACT (CONTACT_ID, FIRSTNAME, SURNAME, WEB_LOGIN, WEB_PASSWORD, WEB_USER_FLAG) VALUES (GEN_ID(GEN_CONTACT_ID, 1), 'Bob', 'Webb', 'bob.web', 'letmein', 'N');
+INSERT INTO CUSTOM_PARAM (NAME, STRING_VALUE, PTYPE) VALUES ('EXAMPLE_COMPANY', 'Example Services Ltd', 'STRING');
+INSERT INTO CUSTOM_PARAM (NAME, NUM_VALUE, PTYPE) VALUES ('EXAMPLE_MAX_FILES', 5, 'NUMBER');
+INSERT INTO CUSTOM_PARAM (NAME, NUM_VALUE, PTYPE) VALUES ('EXAMPLE_VAT_RATE', 0.2, 'NUMBER');
+INSERT INTO RESOURCE (PROFILE_ID, NAME, VERSION, DATA) VALUES (1, 'SEARCHES', 1, '<profile><searches><search><name>Customers</name><statement>select CUSTOMER_NAME, ACCOUNT_NO from CUSTOMER</statement><filter><category>1</category><type>uftString</type><field>CUSTOMER_NAME</field><key>name</key></filter><filter><category>2</category><type>uftHidden</type><hiddensql>CREATED_BY = ''utils example''</hiddensql><orderstmt>ACCOUNT_NO</orderstmt></filter></search></searches></profile>');
+INSERT INTO RESOURCE (PROFILE_ID, NAME, VERSION, DATA) VALUES (1, 'WELCOME', 10000001, x'789CB3294FCD49CECF4DB50B87D00A25F90A2519A90A19A939050A29A9C5D93A0A55399949BA40B982A2D4E2E2D41485CC3CB08A94C492C4A4C4E2543D1B7D98190048DD1BF6');
+INSERT INTO CUSTOMER (CUSTOMER_ID, CUSTOMER_NAME, ACCOUNT_NO, CREATED_BY) VALUES (GEN_ID(GEN_CUSTOMER_ID, 1), 'Bayside Books', 'UX-1', 'utils example');
+INSERT INTO CUSTOMER (CUSTOMER_ID, CUSTOMER_NAME, ACCOUNT_NO, CREATED_BY) VALUES (GEN_ID(GEN_CUSTOMER_ID, 1), 'Blue Mill', 'UX-2', 'utils example');
+INSERT INTO CUSTOMER (CUSTOMER_ID, CUSTOMER_NAME, ACCOUNT_NO, CREATED_BY) VALUES (GEN_ID(GEN_CUSTOMER_ID, 1), 'Cedar Court', 'UX-3', 'utils example');
+COMMIT;
