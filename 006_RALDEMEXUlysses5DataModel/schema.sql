@@ -1,4 +1,4 @@
-/* Firebird 3 schema of the mail listener's entities (loaded by scripts/db.sh with isql).
+/* Firebird 3 schema of the mapped entities (loaded by scripts/db.sh with isql).
    Tables and columns are the snake_case of the classes and properties in src/*.cs; each table with a generated
    id has a generator and a procedure SP_<table>_ID returning the next id (001's StoredProcedureSequenceGenerator). */
 
