@@ -218,8 +218,8 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas
 			if ((pictureRect.Width == 0) || (pictureRect.Height == 0)) return;
 
 			m_trans.Reset();
-			m_trans.Translate(pictureRect.X, pictureRect.Y);
-			m_trans.Scale((float)this.Width / pictureRect.Width, (float)this.Height / pictureRect.Height);
+			m_trans.Translate(-pictureRect.X, -pictureRect.Y);
+			m_trans.Scale((float)this.Width / pictureRect.Width, (float)this.Height / pictureRect.Height, MatrixOrder.Append);
 			this.Invalidate();
 		}
 

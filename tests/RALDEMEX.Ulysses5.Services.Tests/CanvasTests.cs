@@ -47,4 +47,21 @@ public class CanvasTests
 		model.Items.Add(new Box(model, -5, 20) { Size = new SizeF(10, 10) });
 		Assert.Equal(new RectangleF(-5, 0, 15, 30), model.BoundingBox);
 	}
+
+	[Fact]
+	public void FitShowsTheWholeDrawingInTheControl()
+	{
+		Canvas canvas = new Canvas();
+		canvas.Size = new Size(200, 100);
+		CanvasModel model = canvas.Model;
+		model.Items.Add(new Box(model, 50, 40) { Size = new SizeF(100, 20) });
+		model.Items.Add(new Box(model, 250, 60) { Size = new SizeF(100, 20) });
+		canvas.fitToWidget();
+		PointF topLeft = canvas.ClientToReal(new PointF(0, 0));
+		PointF bottomRight = canvas.ClientToReal(new PointF(200, 100));
+		Assert.Equal(50, topLeft.X, 3);
+		Assert.Equal(40, topLeft.Y, 3);
+		Assert.Equal(350, bottomRight.X, 3);
+		Assert.Equal(80, bottomRight.Y, 3);
+	}
 }

@@ -15,8 +15,7 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 		/// </summary>
 		public static string Run(string configuration, double seconds)
 		{
-			foreach (string name in new string[] { "HOST", "FB_PORT", "DB_FILE", "DB_USER", "DB_PASSWORD", "POP3_PORT", "SMTP_PORT", "MAILBOX_PASSWORD" })
-				configuration = configuration.Replace("$" + name, Servers.Setting(name));
+			configuration = WithSettings(configuration);
 			string file = Path.Combine(Path.GetTempPath(), Servers.Unique("services") + ".xml");
 			File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\" ?>\n<configuration>\n" + configuration + "\n</configuration>\n");
 			string dir = System.AppDomain.CurrentDomain.BaseDirectory;
@@ -27,6 +26,14 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 				Assert.True(p.ExitCode == 0, output);
 				return output;
 			}
+		}
+
+		/// <summary>Replaces $HOST, $FB_PORT and the other names of scripts/servers.env with their settings.</summary>
+		public static string WithSettings(string configuration)
+		{
+			foreach (string name in new string[] { "HOST", "FB_PORT", "DB_FILE", "DB_USER", "DB_PASSWORD", "POP3_PORT", "SMTP_PORT", "MAILBOX_PASSWORD" })
+				configuration = configuration.Replace("$" + name, Servers.Setting(name));
+			return configuration;
 		}
 	}
 }

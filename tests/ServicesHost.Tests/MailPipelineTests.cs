@@ -1,8 +1,10 @@
+using System.IO;
 using System.Linq;
 using System.Threading;
 using MimeKit;
 using RALDEMEX.Ulysses.MailListener.Tests;
 using RALDEMEX.Ulysses5.DataModel;
+using RALDEMEX.Ulysses5.Services.Design.Model;
 using Xunit;
 
 namespace RALDEMEX.Ulysses5.Services.Host.Tests
@@ -28,6 +30,17 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 				"<From>services@example.com</From><To>" + to + "</To><Subject>" + subject + "</Subject><Body>" + body + "</Body></parameters></component>";
 		}
 
+		/// <summary>POP3 mailbox "services" -> queue -> forwarder (template) -> queue -> SMTP.</summary>
+		private static readonly string Forwarding = "<components>" +
+			"<component id='ticker' type='RALDEMEX.Ulysses5.Services.Scheduling.PeriodicTicker, RALDEMEX.Ulysses5.Services' " + Service + "><parameters><Period>500</Period></parameters></component>" +
+			"<component id='pop3' type='RALDEMEX.Ulysses5.Mailing.Pop3.Pop3Service, RALDEMEX.Ulysses5.Mailing' " + Service + "><parameters>" +
+			"<Ticker>${ticker}</Ticker><Queue>${incoming}</Queue><Server>$HOST</Server><Port>$POP3_PORT</Port><User>services</User><Password>$MAILBOX_PASSWORD</Password></parameters></component>" +
+			"<component id='incoming' type='" + EmailQueue + "' />" +
+			"<component id='forwarder' type='RALDEMEX.Ulysses5.Mailing.Processing.MailForwarder, RALDEMEX.Ulysses5.Mailing' " + Service + "><parameters>" +
+			"<SourceQueue>${incoming}</SourceQueue><DestinationQueue>${outgoing}</DestinationQueue><ForwardingTemplate>${template}</ForwardingTemplate></parameters></component>" +
+			Template("template", "support@example.com", "Fwd: $email.Subject", "From $email.Sender.Email: $email.TextBody") +
+			Smtp("outgoing") + "</components>";
+
 		[Fact]
 		public void HostForwardsFetchedMailWhileRunningAndStopsAfterwards()
 		{
@@ -35,15 +48,7 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 			string subject = Servers.Unique("Hello ");
 			Servers.Drop("services", Servers.Mail("Bob Jones <bob@nowhere.example>", "services@example.com", subject, "Please call me."));
 
-			string output = Host.Run("<components>" +
-				"<component id='ticker' type='RALDEMEX.Ulysses5.Services.Scheduling.PeriodicTicker, RALDEMEX.Ulysses5.Services' " + Service + "><parameters><Period>500</Period></parameters></component>" +
-				"<component id='pop3' type='RALDEMEX.Ulysses5.Mailing.Pop3.Pop3Service, RALDEMEX.Ulysses5.Mailing' " + Service + "><parameters>" +
-				"<Ticker>${ticker}</Ticker><Queue>${incoming}</Queue><Server>$HOST</Server><Port>$POP3_PORT</Port><User>services</User><Password>$MAILBOX_PASSWORD</Password></parameters></component>" +
-				"<component id='incoming' type='" + EmailQueue + "' />" +
-				"<component id='forwarder' type='RALDEMEX.Ulysses5.Mailing.Processing.MailForwarder, RALDEMEX.Ulysses5.Mailing' " + Service + "><parameters>" +
-				"<SourceQueue>${incoming}</SourceQueue><DestinationQueue>${outgoing}</DestinationQueue><ForwardingTemplate>${template}</ForwardingTemplate></parameters></component>" +
-				Template("template", "support@example.com", "Fwd: $email.Subject", "From $email.Sender.Email: $email.TextBody") +
-				Smtp("outgoing") + "</components>", 3);
+			string output = Host.Run(Forwarding, 3);
 
 			Assert.Contains("Started: ticker, pop3, forwarder, smtp", output);
 			MimeMessage forwarded = Servers.SentTo("support@example.com").Single(m => m.Subject == "Fwd: " + subject);
@@ -81,6 +86,23 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 			MimeMessage sent = Servers.SentTo(email).Single();
 			Assert.Equal("Contact #" + ann.ContactId, sent.Subject);
 			Assert.Equal("Dear Ann", sent.TextBody.Trim());
+		}
+
+		[Fact]
+		public void AFileSavedByTheServicesDesignerRunsTheSamePipeline()
+		{
+			Servers.Empty("services");
+			string subject = Servers.Unique("Designed ");
+			Servers.Drop("services", Servers.Mail("bob@nowhere.example", "services@example.com", subject, "Saved by the designer."));
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<configuration>" + Host.WithSettings(Forwarding) + "</configuration>");
+			ServiceModel model = new ServiceModel();
+			model.LoadFromFile(file);
+			string saved = model.ToWindsorConfig();
+
+			Host.Run(saved.Substring(saved.IndexOf("<components>")).Replace("</configuration>", ""), 3);
+			MimeMessage forwarded = Servers.SentTo("support@example.com").Single(m => m.Subject == "Fwd: " + subject);
+			Assert.Equal("From bob@nowhere.example: Saved by the designer.", forwarded.TextBody.Trim());
 		}
 	}
 }

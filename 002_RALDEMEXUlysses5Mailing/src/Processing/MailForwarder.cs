@@ -31,6 +31,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
         /// Gets or sets the source queue from which to retrieve email.
         /// </summary>
         /// <value>The source queue.</value>
+        [Property("SourceQueue", "The queue from which to retrieve emails.")]
         public ISubscribable<SimpleEmail> SourceQueue
         {
             get { return m_sourceQueue; }
@@ -66,6 +67,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
         /// Gets or sets the destination queue into which to place
         /// forwarded emails.
         /// </summary>
+        [Property("DestinationQueue", "The queue into which to place forwarded emails.")]
         public IPublishable<SimpleEmail> DestinationQueue
         {
             get { return m_destinationQueue; }
@@ -76,6 +78,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
         /// <summary>
         /// Gets or sets the template to use when forwarding emails.
         /// </summary>
+        [Property("ForwardingTemplate", "The template to use when forwarding emails.")]
         public MailTemplate ForwardingTemplate
         {
             get { return m_template; }

@@ -4,6 +4,7 @@
  * against a variable context to build a SimpleEmail; the template does no evaluation itself.
  */
 using RALDEMEX.Ulysses5.Services.Common;
+using RALDEMEX.Ulysses5.Services.Components;
 
 namespace RALDEMEX.Ulysses5.Mailing.Processing
 {
@@ -33,6 +34,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets the (NVelocity) String to use for the "from" header.
 		/// </summary>
 		/// <value>The from template.</value>
+        [Property("From", "The NVelocity template of the From header.")]
         public string From
         {
             get { return m_from; }
@@ -43,6 +45,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets the (NVelocity) String to use for the "to" header.
 		/// </summary>
 		/// <value>To.</value>
+		[Property("To", "The NVelocity template of the To header.")]
 		public string To
 		{
 			get { return m_to; }
@@ -53,6 +56,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets the (NVelocity) String to use for the "CC" header.
 		/// </summary>
 		/// <value>The CC.</value>
+		[Property("CC", "The NVelocity template of the CC header.")]
 		public string CC
 		{
 			get { return m_cc; }
@@ -63,6 +67,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets the (NVelocity) String to use for the "BCC" header.
 		/// </summary>
 		/// <value>The BCC.</value>
+		[Property("BCC", "The NVelocity template of the BCC header.")]
 		public string BCC
 		{
 			get { return m_bcc; }
@@ -73,6 +78,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets the (NVelocity) String to use for the "subject" header.
 		/// </summary>
 		/// <value>The subject.</value>
+		[Property("Subject", "The NVelocity template of the subject.")]
 		public string Subject
 		{
 			get { return m_subject; }
@@ -83,6 +89,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets the body.
 		/// </summary>
 		/// <value>The body.</value>
+		[Property("Body", "The NVelocity template of the body.")]
 		public string Body
 		{
 			get { return m_body; }
@@ -93,6 +100,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
 		/// Gets or sets a value indicating whether this message is html.
 		/// </summary>
 		/// <value><c>true</c> if this message is HTML; otherwise, <c>false</c>.</value>
+		[Property("IsHtml", "Whether the body is HTML.")]
 		public bool IsHtml
 		{
 			get { return m_html; }

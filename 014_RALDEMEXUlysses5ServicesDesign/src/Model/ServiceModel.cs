@@ -12,12 +12,13 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using Castle.Windsor;
 using Castle.Windsor.Configuration.Interpreters;
 using RALDEMEX.Ulysses5.Services.Common;
 using RALDEMEX.Ulysses5.Services.Components;
-using Castle.Model.Configuration;
+using Castle.Core.Configuration;
 using System.Reflection;
 
 namespace RALDEMEX.Ulysses5.Services.Design.Model
@@ -90,7 +91,7 @@ namespace RALDEMEX.Ulysses5.Services.Design.Model
             // componentPositions stays null and AddComponent places every component at the origin.
             try
             {
-                componentPositions = LoadFromStringContainer(container.Resolve("sc_designer") as StringContainer);
+                componentPositions = LoadFromStringContainer(container.Resolve<object>("sc_designer") as StringContainer);
             }
             catch (Exception) {  }
             // Every declared component is resolved through the container, so the model holds
@@ -98,13 +99,15 @@ namespace RALDEMEX.Ulysses5.Services.Design.Model
             IConfiguration[] configurations = container.Kernel.ConfigurationStore.GetComponents();
             foreach (IConfiguration configuration in configurations)
             {
-                if (null == configuration)
+                // Components that a facility registers in code (their configuration holds only
+                // componentActivatorType) have no id and are not part of the file.
+                if (null == configuration || null == configuration.Attributes["id"])
                     continue;
                 // The layout container is skipped so it never becomes a model component;
                 // ToWindsorConfig writes a new one on every save.
                 if (string.Equals(configuration.Attributes["id"], "sc_designer"))///this is the stringcontainer for the designer!
                     continue;
-                object component = container.Resolve(configuration.Attributes["id"]);
+                object component = container.Resolve<object>(configuration.Attributes["id"]);
                 // A service component with no name takes its configuration id as its name.
                 if ((component is IServiceComponent) && string.IsNullOrEmpty(((IServiceComponent)component).Name))
                     ((IServiceComponent)component).Name = configuration.Attributes["id"];
@@ -127,17 +130,17 @@ namespace RALDEMEX.Ulysses5.Services.Design.Model
             while (line != null)
             {
                 // Each line has the form id=(x,y) as written by CreateStringContainer; splitting
-                // on the separators turns pump=(10,20) into pump, 10 and 20. Lines that do not
+                // on the separators turns pump=(10.5,20) into pump, 10.5 and 20. Lines that do not
                 // give exactly three pieces are ignored, lines whose numbers fail float.Parse are
                 // dropped by the catch, and a repeated id keeps the last position read.
-                string[] components = line.Split(new char[] { '.', ',', '=', ' ', '\t', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] components = line.Split(new char[] { ',', '=', ' ', '\t', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);
                 if (null != components && 3 == components.Length)
                 {
                     try
                     {
                         string id = components[0];
-                        float x = float.Parse(components[1]);
-                        float y = float.Parse(components[2]);
+                        float x = float.Parse(components[1], CultureInfo.InvariantCulture);
+                        float y = float.Parse(components[2], CultureInfo.InvariantCulture);
                         result[id] = new PointF(x, y);
                     }
                     catch (Exception) {  }
@@ -229,13 +232,13 @@ namespace RALDEMEX.Ulysses5.Services.Design.Model
         {
             // Writes one line per component; for example, a component pump at (10, 20) gives
             // pump=(10,20), which LoadFromStringContainer splits back into id, x and y. The
-            // numbers use the current culture's float formatting.
+            // numbers are written in the invariant culture, so a fraction keeps its '.' point.
             StringContainer cont = new StringContainer();
             StringBuilder sb = new StringBuilder();
 
             foreach (string id in m_components.Keys)
             {
-                sb.Append(id).Append("=(").Append(Components[id].Value.X.ToString()).Append(",").Append(Components[id].Value.Y.ToString()).AppendLine(")");
+                sb.Append(id).Append("=(").Append(Components[id].Value.X.ToString(CultureInfo.InvariantCulture)).Append(",").Append(Components[id].Value.Y.ToString(CultureInfo.InvariantCulture)).AppendLine(")");
             }
             cont.Value = sb.ToString();
             return cont;
