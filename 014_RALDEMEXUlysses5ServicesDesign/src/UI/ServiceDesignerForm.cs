@@ -35,7 +35,7 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
         private PropertyGrid m_properties = new PropertyGrid();
         private VScrollBar m_vScroll = new VScrollBar();
         private HScrollBar m_hScroll = new HScrollBar();
-        private IList<IComponentCanvasItem> m_items = new List<IComponentCanvasItem>();
+        private IDictionary<string, IComponentCanvasItem> m_items = new Dictionary<string, IComponentCanvasItem>();
 
         public ServiceDesignerForm(string fileName)
         {
@@ -135,10 +135,10 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
                 item.Selected = component == m_properties.SelectedObject;
                 item.PositionChanged += ItemMoved;
                 item.ComponentSelected += ItemSelected;
-                m_items.Add(item);
+                m_items[entry.Key] = item;
                 m_canvas.Model.Items.Add(item);
             }
-            foreach (IComponentCanvasItem item in m_items)
+            foreach (IComponentCanvasItem item in m_items.Values)
             {
                 foreach (PropertyInfo pi in item.Component.GetType().GetProperties())
                 {
@@ -149,7 +149,7 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
                         continue;
                     DefaultLinkItem link = new DefaultLinkItem(m_canvas.Model);
                     link.StartComponent = item;
-                    link.EndComponent = m_items[new List<string>(m_model.Components.Keys).IndexOf(id)];
+                    link.EndComponent = m_items[id];
                     m_canvas.Model.Items.Insert(0, link);
                 }
             }
@@ -167,7 +167,7 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
         /// </summary>
         private void ItemSelected(object sender, ComponentItemEventArgs e)
         {
-            foreach (IComponentCanvasItem item in m_items)
+            foreach (IComponentCanvasItem item in m_items.Values)
                 item.Selected = item == e.ComponentItem;
             foreach (PropertyInfo pi in e.ComponentItem.Component.GetType().GetProperties())
             {
