@@ -15,8 +15,13 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
-mono "$runner" tests/bin/*/*.Tests.dll -nologo -noshadow 2>&1 | tee "$out"
-rc=${PIPESTATUS[0]}
+# one runner process per test assembly: Mono's loader mixes up assemblies of the same name loaded from several
+# test folders into the app domains of one process (TypeLoadException, or a crash, seen here)
+rc=0
+for tests in tests/bin/*/*.Tests.dll; do
+  mono "$runner" "$tests" -nologo -noshadow 2>&1 | tee -a "$out"
+  [ "${PIPESTATUS[0]}" -ne 0 ] && rc=1
+done
 read -r passed failed < <(awk '/^ +[^ ].*Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+/ && !/GRAND TOTAL/ {
     gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Errors:") e = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Skipped:") s = $(i+1) }
     P += t - f - s; F += f + e } END { print P + 0, F + 0 }' "$out")

@@ -88,10 +88,22 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 			// nulls are equal, but a null and a non-null are not.
 			return (x != null && y != null) ? x.ToString().TrimEnd (new char[0]) == y.ToString().TrimEnd (new char[0]) : x == null && y == null;
 		}// end of function Equals
-		public int GetHashCode(object x) { return x == null ? 0 : x.ToString().TrimEnd (new char[0]).GetHashCode(); }
-		public object Replace(object original,object target,object owner) { return original; }
-		public object Assemble(object cached,object owner) { return cached; }
-		public object Disassemble(object value) { return value; }
+		public int GetHashCode(object x)
+		{
+			return x == null ? 0 : x.ToString().TrimEnd (new char[0]).GetHashCode();
+		}
+		public object Replace(object original,object target,object owner)
+		{
+			return original;
+		}
+		public object Assemble(object cached,object owner)
+		{
+			return cached;
+		}
+		public object Disassemble(object value)
+		{
+			return value;
+		}
 		#endregion
 
 		#region Data Members

@@ -70,10 +70,22 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 			// "ABC  " equals "ABC", but leading spaces still count, and null equals only null.
 			return (x != null && y != null) ? x.ToString().TrimEnd (new char[0]) == y.ToString().TrimEnd (new char[0]) : x == null && y == null;
 		}// end of function Equals
-		public int GetHashCode(object x) { return x == null ? 0 : x.ToString().TrimEnd (new char[0]).GetHashCode(); }
-		public object Replace(object original,object target,object owner) { return original; }
-		public object Assemble(object cached,object owner) { return cached; }
-		public object Disassemble(object value) { return value; }
+		public int GetHashCode(object x)
+		{
+			return x == null ? 0 : x.ToString().TrimEnd (new char[0]).GetHashCode();
+		}
+		public object Replace(object original,object target,object owner)
+		{
+			return original;
+		}
+		public object Assemble(object cached,object owner)
+		{
+			return cached;
+		}
+		public object Disassemble(object value)
+		{
+			return value;
+		}
 
 		public object NullSafeGet(IDataReader rs,string[] names,object owner)
         {

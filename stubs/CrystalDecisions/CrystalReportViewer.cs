@@ -61,14 +61,14 @@ namespace CrystalDecisions.Windows.Forms
 		/// <summary>
 		/// The text the control paints.
 		/// </summary>
-		public string Description
+		private string Description
 		{
 			get
 			{
 				if (Document == null) return "No report.";
 				StringBuilder sb = new StringBuilder();
 				sb.AppendLine("Report stand-in: the report is not rendered; this is what the viewer was given.");
-				sb.AppendLine().Append("Report file: ").AppendLine(Document.FileName);
+				sb.AppendLine().Append("Report file: ").AppendLine(Document.m_fileName);
 				sb.AppendLine().AppendLine("Log-on:");
 				foreach (TableLogOnInfo t in LogOnInfo)
 				{

@@ -14,7 +14,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
 	public class ReportDocument : IDisposable
 	{
-		private string m_fileName;
+		internal string m_fileName;
 		private ReportDefinition m_reportDefinition = new ReportDefinition();
 		internal ParameterFields m_parameterFields = new ParameterFields();
 		internal TableLogOnInfos m_logOnInfos = new TableLogOnInfos();
@@ -29,14 +29,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 				else if (words[0] == "parameter") m_parameterFields.Add(new ParameterField(words[1].Trim()));
 			}
 			m_fileName = fileName;
-		}
-
-		/// <summary>
-		/// The path given to Load.
-		/// </summary>
-		public string FileName
-		{
-			get { return m_fileName; }
 		}
 
 		public ReportDefinition ReportDefinition

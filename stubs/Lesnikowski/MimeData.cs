@@ -12,6 +12,11 @@ namespace Lesnikowski.Mail
 {
 	public class MimeData
 	{
+		private byte[] m_data;
+		private ContentType m_contentType;
+		private ContentDisposition m_contentDisposition;
+		private ContentEncoding m_contentTransferEncoding;
+
 		public MimeData()
 		{
 			ContentType = new ContentType("application", "octet-stream");
@@ -39,10 +44,29 @@ namespace Lesnikowski.Mail
 			Data = data.ToArray();
 		}
 
-		public byte[] Data { get; set; }
-		public ContentType ContentType { get; set; }
-		public ContentDisposition ContentDisposition { get; set; }
-		public ContentEncoding ContentTransferEncoding { get; set; }
+		public byte[] Data
+		{
+			get { return m_data; }
+			set { m_data = value; }
+		}
+
+		public ContentType ContentType
+		{
+			get { return m_contentType; }
+			set { m_contentType = value; }
+		}
+
+		public ContentDisposition ContentDisposition
+		{
+			get { return m_contentDisposition; }
+			set { m_contentDisposition = value; }
+		}
+
+		public ContentEncoding ContentTransferEncoding
+		{
+			get { return m_contentTransferEncoding; }
+			set { m_contentTransferEncoding = value; }
+		}
 
 		/// <summary>
 		/// The file name of the disposition.
@@ -78,6 +102,9 @@ namespace Lesnikowski.Mail
 
 	public class ContentType
 	{
+		private string m_typeName;
+		private string m_subtypeName;
+
 		public ContentType()
 		{
 		}
@@ -88,8 +115,17 @@ namespace Lesnikowski.Mail
 			SubtypeName = subtypeName;
 		}
 
-		public string TypeName { get; set; }
-		public string SubtypeName { get; set; }
+		public string TypeName
+		{
+			get { return m_typeName; }
+			set { m_typeName = value; }
+		}
+
+		public string SubtypeName
+		{
+			get { return m_subtypeName; }
+			set { m_subtypeName = value; }
+		}
 
 		public override string ToString()
 		{
@@ -99,8 +135,20 @@ namespace Lesnikowski.Mail
 
 	public class ContentDisposition
 	{
+		private string m_dispositionName;
+		private string m_fileName;
+
 		/// <summary>attachment or inline.</summary>
-		public string DispositionName { get; set; }
-		public string FileName { get; set; }
+		public string DispositionName
+		{
+			get { return m_dispositionName; }
+			set { m_dispositionName = value; }
+		}
+
+		public string FileName
+		{
+			get { return m_fileName; }
+			set { m_fileName = value; }
+		}
 	}
 }

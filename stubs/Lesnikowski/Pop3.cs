@@ -13,11 +13,27 @@ namespace Lesnikowski.Client
 	public class Pop3
 	{
 		private Pop3Client m_client = new Pop3Client();
+		private string m_user;
+		private string m_password;
+		private int m_messageCount;
 
-		public string User { get; set; }
-		public string Password { get; set; }
+		public string User
+		{
+			get { return m_user; }
+			set { m_user = value; }
+		}
+
+		public string Password
+		{
+			get { return m_password; }
+			set { m_password = value; }
+		}
+
 		/// <summary>Set by GetAccountStat.</summary>
-		public int MessageCount { get; private set; }
+		public int MessageCount
+		{
+			get { return m_messageCount; }
+		}
 
 		public void Connect(string host)
 		{
@@ -58,7 +74,7 @@ namespace Lesnikowski.Client
 
 		public void GetAccountStat()
 		{
-			MessageCount = m_client.GetMessageCount();
+			m_messageCount = m_client.GetMessageCount();
 		}
 
 		public byte[] GetMessage(int number)

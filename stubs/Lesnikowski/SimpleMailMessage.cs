@@ -20,31 +20,78 @@ namespace Lesnikowski.Mail
 		private List<MailBox> m_cc = new List<MailBox>();
 		private List<MailBox> m_bcc = new List<MailBox>();
 		private List<MailBox> m_from = new List<MailBox>();
+		private MailBox m_sender;
+		private string m_subject;
+		private DateTime m_date;
+		private MimeData m_textData;
+		private MimeData m_htmlData;
 
-		public List<MimeData> Attachments { get { return m_attachments; } }
-		public List<MailBox> To { get { return m_to; } }
-		public List<MailBox> Cc { get { return m_cc; } }
-		public List<MailBox> Bcc { get { return m_bcc; } }
-		public List<MailBox> From { get { return m_from; } }
-		public MailBox Sender { get; set; }
-		public string Subject { get; set; }
+		public List<MimeData> Attachments
+		{
+			get { return m_attachments; }
+		}
+
+		public List<MailBox> To
+		{
+			get { return m_to; }
+		}
+
+		public List<MailBox> Cc
+		{
+			get { return m_cc; }
+		}
+
+		public List<MailBox> Bcc
+		{
+			get { return m_bcc; }
+		}
+
+		public List<MailBox> From
+		{
+			get { return m_from; }
+		}
+
+		public MailBox Sender
+		{
+			get { return m_sender; }
+			set { m_sender = value; }
+		}
+
+		public string Subject
+		{
+			get { return m_subject; }
+			set { m_subject = value; }
+		}
+
 		/// <summary>DateTime.MinValue when unset; CreateMail then stamps the current time.</summary>
-		public DateTime Date { get; set; }
+		public DateTime Date
+		{
+			get { return m_date; }
+			set { m_date = value; }
+		}
+
 		/// <summary>The text body as UTF-8 bytes, null without one.</summary>
-		public MimeData TextData { get; private set; }
+		public MimeData TextData
+		{
+			get { return m_textData; }
+		}
+
 		/// <summary>The HTML body as UTF-8 bytes, null without one.</summary>
-		public MimeData HtmlData { get; private set; }
+		public MimeData HtmlData
+		{
+			get { return m_htmlData; }
+		}
 
 		public string TextDataString
 		{
-			get { return TextData == null ? null : Encoding.UTF8.GetString(TextData.Data); }
-			set { TextData = Body(value, "plain"); }
+			get { return m_textData == null ? null : Encoding.UTF8.GetString(m_textData.Data); }
+			set { m_textData = Body(value, "plain"); }
 		}
 
 		public string HtmlDataString
 		{
-			get { return HtmlData == null ? null : Encoding.UTF8.GetString(HtmlData.Data); }
-			set { HtmlData = Body(value, "html"); }
+			get { return m_htmlData == null ? null : Encoding.UTF8.GetString(m_htmlData.Data); }
+			set { m_htmlData = Body(value, "html"); }
 		}
 
 		private static MimeData Body(string text, string subtype)
@@ -121,14 +168,26 @@ namespace Lesnikowski.Mail
 
 	public class MailBox
 	{
+		private string m_address;
+		private string m_name;
+
 		public MailBox(string address, string name)
 		{
-			Address = address;
-			Name = name;
+			m_address = address;
+			m_name = name;
 		}
 
-		public string Address { get; set; }
-		public string Name { get; set; }
+		public string Address
+		{
+			get { return m_address; }
+			set { m_address = value; }
+		}
+
+		public string Name
+		{
+			get { return m_name; }
+			set { m_name = value; }
+		}
 
 		internal MailboxAddress ToAddress()
 		{
@@ -141,11 +200,16 @@ namespace Lesnikowski.Mail
 	/// </summary>
 	public class SmtpMail
 	{
+		private MimeMessage m_message;
+
 		public SmtpMail(MimeMessage message)
 		{
-			Message = message;
+			m_message = message;
 		}
 
-		public MimeMessage Message { get; private set; }
+		public MimeMessage Message
+		{
+			get { return m_message; }
+		}
 	}
 }

@@ -13,8 +13,7 @@ namespace Lesnikowski.Client
 {
 	public enum HeloType
 	{
-		HELO,
-		EHLO
+		HELO
 	}
 
 	public class Smtp
@@ -22,9 +21,20 @@ namespace Lesnikowski.Client
 		private SmtpClient m_client = new SmtpClient();
 		private string m_host;
 		private int m_port;
+		private string m_user;
+		private string m_password;
 
-		public string User { get; set; }
-		public string Password { get; set; }
+		public string User
+		{
+			get { return m_user; }
+			set { m_user = value; }
+		}
+
+		public string Password
+		{
+			get { return m_password; }
+			set { m_password = value; }
+		}
 
 		public void Connect(string host)
 		{

@@ -5,7 +5,8 @@
  * ${a.B.C}. The first name is looked up in the context, each further one by PropertyPath.Get. A
  * reference that resolves to null is unresolved: the quiet forms then write nothing, the others
  * write the reference as it stands in the template. Directives (#if, #foreach, ...) and method
- * calls are not supported and are copied as plain text.
+ * calls are not supported and are copied as plain text. PropertyPath is Velocity's own internal
+ * helper; it sits in NVelocity.Util because the callers name that namespace in a using directive.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -98,14 +99,14 @@ namespace NVelocity.App
 
 namespace NVelocity.Util
 {
-	public static class PropertyPath
+	internal static class PropertyPath
 	{
 		/// <summary>
 		/// One step of a property path: a key lookup on a dictionary, otherwise the public instance
 		/// property of that name (an exact match first, then one differing only in case). Gives null
 		/// when there is no such key or property.
 		/// </summary>
-		public static object Get(object target, string name)
+		internal static object Get(object target, string name)
 		{
 			IDictionary dictionary = target as IDictionary;
 			if (dictionary != null)

@@ -17,17 +17,13 @@ namespace Nullables.NHibernate
 	{
 		private NullableType m_type;
 		private Type m_returnedType;
-		private Converter<object, object> m_wrap;
-		private Converter<object, object> m_unwrap;
 
-		/// <param name="wrap">Makes the struct from a non-null column value.</param>
-		/// <param name="unwrap">Gives the struct's value, or null for the empty value.</param>
-		protected NullableTypeBase(NullableType type, Type returnedType, Converter<object, object> wrap, Converter<object, object> unwrap)
+		/// <param name="returnedType">The struct: made from a non-null column value by its constructor,
+		/// and giving its Value, or null when HasValue is false.</param>
+		protected NullableTypeBase(NullableType type, Type returnedType)
 		{
 			m_type = type;
 			m_returnedType = returnedType;
-			m_wrap = wrap;
-			m_unwrap = unwrap;
 		}
 
 		public SqlType[] SqlTypes
@@ -58,7 +54,7 @@ namespace Nullables.NHibernate
 		public object NullSafeGet(IDataReader rs, string[] names, object owner)
 		{
 			object value = m_type.NullSafeGet(rs, names[0]);
-			return value == null ? Activator.CreateInstance(m_returnedType) : m_wrap(value);
+			return value == null ? Activator.CreateInstance(m_returnedType) : Activator.CreateInstance(m_returnedType, value);
 		}
 
 		/// <summary>
@@ -66,7 +62,9 @@ namespace Nullables.NHibernate
 		/// </summary>
 		public void NullSafeSet(IDbCommand cmd, object value, int index)
 		{
-			m_type.NullSafeSet(cmd, m_returnedType.IsInstanceOfType(value) ? m_unwrap(value) : value, index);
+			if (m_returnedType.IsInstanceOfType(value))
+				value = (bool)m_returnedType.GetProperty("HasValue").GetValue(value, null) ? m_returnedType.GetProperty("Value").GetValue(value, null) : null;
+			m_type.NullSafeSet(cmd, value, index);
 		}
 
 		public object DeepCopy(object value)
@@ -92,37 +90,36 @@ namespace Nullables.NHibernate
 
 	public class NullableInt16Type : NullableTypeBase
 	{
-		public NullableInt16Type() : base(NHibernateUtil.Int16, typeof(NullableInt16),
-			v => new NullableInt16((short)v), n => ((NullableInt16)n).HasValue ? (object)((NullableInt16)n).Value : null) { }
+		public NullableInt16Type() : base(NHibernateUtil.Int16, typeof(NullableInt16))
+		{
+		}
 	}
 
 	public class NullableInt32Type : NullableTypeBase
 	{
-		public NullableInt32Type() : base(NHibernateUtil.Int32, typeof(NullableInt32),
-			v => new NullableInt32((int)v), n => ((NullableInt32)n).HasValue ? (object)((NullableInt32)n).Value : null) { }
+		public NullableInt32Type() : base(NHibernateUtil.Int32, typeof(NullableInt32))
+		{
+		}
 	}
 
 	public class NullableDoubleType : NullableTypeBase
 	{
-		public NullableDoubleType() : base(NHibernateUtil.Double, typeof(NullableDouble),
-			v => new NullableDouble((double)v), n => ((NullableDouble)n).HasValue ? (object)((NullableDouble)n).Value : null) { }
+		public NullableDoubleType() : base(NHibernateUtil.Double, typeof(NullableDouble))
+		{
+		}
 	}
 
 	public class NullableDecimalType : NullableTypeBase
 	{
-		public NullableDecimalType() : base(NHibernateUtil.Decimal, typeof(NullableDecimal),
-			v => new NullableDecimal((decimal)v), n => ((NullableDecimal)n).HasValue ? (object)((NullableDecimal)n).Value : null) { }
+		public NullableDecimalType() : base(NHibernateUtil.Decimal, typeof(NullableDecimal))
+		{
+		}
 	}
 
 	public class NullableDateTimeType : NullableTypeBase
 	{
-		public NullableDateTimeType() : base(NHibernateUtil.DateTime, typeof(NullableDateTime),
-			v => new NullableDateTime((DateTime)v), n => ((NullableDateTime)n).HasValue ? (object)((NullableDateTime)n).Value : null) { }
-	}
-
-	public class NullableBooleanType : NullableTypeBase
-	{
-		public NullableBooleanType() : base(NHibernateUtil.Boolean, typeof(NullableBoolean),
-			v => new NullableBoolean((bool)v), n => ((NullableBoolean)n).HasValue ? (object)((NullableBoolean)n).Value : null) { }
+		public NullableDateTimeType() : base(NHibernateUtil.DateTime, typeof(NullableDateTime))
+		{
+		}
 	}
 }

@@ -13,13 +13,10 @@ using OpenPOP.MIMEParser;
 namespace OpenPOP.POP3
 {
 	/// <summary>
-	/// USERPASS sends USER/PASS, APOP requires the server's APOP timestamp, TRYBOTH uses APOP when
-	/// the server offers it and USER/PASS otherwise.
+	/// TRYBOTH uses APOP when the server offers it and USER/PASS otherwise.
 	/// </summary>
 	public enum AuthenticationMethod
 	{
-		USERPASS,
-		APOP,
 		TRYBOTH
 	}
 
@@ -33,12 +30,8 @@ namespace OpenPOP.POP3
 			try
 			{
 				// MailKit tries APOP first when offered, then SASL, then USER/PASS: SASL is left
-				// out, and APOP is removed for USERPASS.
+				// out, which is TRYBOTH.
 				m_client.AuthenticationMechanisms.Clear();
-				if (method == AuthenticationMethod.USERPASS)
-					m_client.Capabilities &= ~Pop3Capabilities.Apop;
-				else if (method == AuthenticationMethod.APOP && (m_client.Capabilities & Pop3Capabilities.Apop) == 0)
-					throw new AuthenticationException("The POP3 server does not offer APOP.");
 				m_client.Authenticate(user, password);
 			}
 			catch

@@ -4,8 +4,8 @@
  * the HTML part when there is one (HasHtmlBody), else the text part; every other leaf part that is
  * an attachment or not text becomes a SharpAttachment holding its decoded content.
  */
+using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text;
 using MimeKit;
 using MimeKit.Utils;
@@ -14,46 +14,118 @@ namespace anmar.SharpMimeTools
 {
 	public class SharpMessage
 	{
+		private string m_subject;
+		private SharpMimeAddress[] m_to;
+		private SharpMimeAddress[] m_cc;
+		private string m_from;
+		private string m_fromAddress;
+		private bool m_hasHtmlBody;
+		private string m_body;
+		private SharpAttachment[] m_attachments;
+
 		public SharpMessage(string message)
 		{
 			// Text from a POP3 fetch holds one byte per char (ISO-8859-1); other text is taken as UTF-8.
-			Encoding bytes = message.Any(c => c > '\xff') ? Encoding.UTF8 : Encoding.GetEncoding(28591);
+			Encoding bytes = Encoding.GetEncoding(28591);
+			foreach (char c in message)
+			{
+				if (c > '\xff')
+				{
+					bytes = Encoding.UTF8;
+					break;
+				}
+			}
 			MimeMessage msg = MimeMessage.Load(new MemoryStream(bytes.GetBytes(message)));
-			Subject = msg.Subject;
-			To = msg.To.Mailboxes.Select(m => new SharpMimeAddress(m.Name, m.Address)).ToArray();
-			Cc = msg.Cc.Mailboxes.Select(m => new SharpMimeAddress(m.Name, m.Address)).ToArray();
+			m_subject = msg.Subject;
+			m_to = Addresses(msg.To);
+			m_cc = Addresses(msg.Cc);
 			foreach (MailboxAddress from in msg.From.Mailboxes)
 			{
-				From = from.Name;
-				FromAddress = from.Address;
+				m_from = from.Name;
+				m_fromAddress = from.Address;
 				break;
 			}
-			HasHtmlBody = msg.HtmlBody != null;
-			Body = HasHtmlBody ? msg.HtmlBody : msg.TextBody;
-			Attachments = msg.BodyParts.Where(p => p.IsAttachment || !(p is TextPart)).Select(p => new SharpAttachment(p)).ToArray();
+			m_hasHtmlBody = msg.HtmlBody != null;
+			m_body = m_hasHtmlBody ? msg.HtmlBody : msg.TextBody;
+			List<SharpAttachment> attachments = new List<SharpAttachment>();
+			foreach (MimeEntity part in msg.BodyParts)
+			{
+				if (part.IsAttachment || !(part is TextPart))
+					attachments.Add(new SharpAttachment(part));
+			}
+			m_attachments = attachments.ToArray();
 		}
 
-		public string Subject { get; private set; }
-		public SharpMimeAddress[] To { get; private set; }
-		public SharpMimeAddress[] Cc { get; private set; }
+		private static SharpMimeAddress[] Addresses(InternetAddressList list)
+		{
+			List<SharpMimeAddress> addresses = new List<SharpMimeAddress>();
+			foreach (MailboxAddress m in list.Mailboxes)
+				addresses.Add(new SharpMimeAddress(m.Name, m.Address));
+			return addresses.ToArray();
+		}
+
+		public string Subject
+		{
+			get { return m_subject; }
+		}
+
+		public SharpMimeAddress[] To
+		{
+			get { return m_to; }
+		}
+
+		public SharpMimeAddress[] Cc
+		{
+			get { return m_cc; }
+		}
+
 		/// <summary>The sender's display name.</summary>
-		public string From { get; private set; }
-		public string FromAddress { get; private set; }
-		public bool HasHtmlBody { get; private set; }
-		public string Body { get; private set; }
-		public SharpAttachment[] Attachments { get; private set; }
+		public string From
+		{
+			get { return m_from; }
+		}
+
+		public string FromAddress
+		{
+			get { return m_fromAddress; }
+		}
+
+		public bool HasHtmlBody
+		{
+			get { return m_hasHtmlBody; }
+		}
+
+		public string Body
+		{
+			get { return m_body; }
+		}
+
+		public SharpAttachment[] Attachments
+		{
+			get { return m_attachments; }
+		}
 	}
 
 	public class SharpMimeAddress
 	{
+		private string m_name;
+		private string m_address;
+
 		public SharpMimeAddress(string name, string address)
 		{
-			Name = name;
-			Address = address;
+			m_name = name;
+			m_address = address;
 		}
 
-		public string Name { get; private set; }
-		public string Address { get; private set; }
+		public string Name
+		{
+			get { return m_name; }
+		}
+
+		public string Address
+		{
+			get { return m_address; }
+		}
 
 		/// <summary>
 		/// The bare address without a name, else Name&lt;address&gt;, the name quoted when it holds
@@ -61,38 +133,68 @@ namespace anmar.SharpMimeTools
 		/// </summary>
 		public override string ToString()
 		{
-			if (string.IsNullOrEmpty(Name))
-				return Address;
-			return Encoding.ASCII.GetString(Rfc2047.EncodePhrase(Encoding.UTF8, Name)) + "<" + Address + ">";
+			if (string.IsNullOrEmpty(m_name))
+				return m_address;
+			return Encoding.ASCII.GetString(Rfc2047.EncodePhrase(Encoding.UTF8, m_name)) + "<" + m_address + ">";
 		}
 	}
 
 	public class SharpAttachment
 	{
+		private string m_mimeTopLevelMediaType;
+		private string m_mimeMediaSubType;
+		private string m_name;
+		private string m_contentID;
+		private Stream m_stream;
+		private long m_size;
+
 		public SharpAttachment(MimeEntity part)
 		{
-			MimeTopLevelMediaType = part.ContentType.MediaType;
-			MimeMediaSubType = part.ContentType.MediaSubtype;
-			Name = part.ContentDisposition != null ? part.ContentDisposition.FileName : null;
-			if (Name == null)
-				Name = part.ContentType.Name;
-			ContentID = part.ContentId;
+			m_mimeTopLevelMediaType = part.ContentType.MediaType;
+			m_mimeMediaSubType = part.ContentType.MediaSubtype;
+			m_name = part.ContentDisposition != null ? part.ContentDisposition.FileName : null;
+			if (m_name == null)
+				m_name = part.ContentType.Name;
+			m_contentID = part.ContentId;
 			MemoryStream data = new MemoryStream();
 			if (part is MessagePart)
 				((MessagePart)part).Message.WriteTo(data);
 			else if (((MimePart)part).Content != null)
 				((MimePart)part).Content.DecodeTo(data);
-			Size = data.Length;
+			m_size = data.Length;
 			data.Position = 0;
-			Stream = data;
+			m_stream = data;
 		}
 
-		public string MimeTopLevelMediaType { get; private set; }
-		public string MimeMediaSubType { get; private set; }
-		public string Name { get; private set; }
-		public string ContentID { get; private set; }
+		public string MimeTopLevelMediaType
+		{
+			get { return m_mimeTopLevelMediaType; }
+		}
+
+		public string MimeMediaSubType
+		{
+			get { return m_mimeMediaSubType; }
+		}
+
+		public string Name
+		{
+			get { return m_name; }
+		}
+
+		public string ContentID
+		{
+			get { return m_contentID; }
+		}
+
 		/// <summary>The decoded content, positioned at its start.</summary>
-		public Stream Stream { get; private set; }
-		public long Size { get; private set; }
+		public Stream Stream
+		{
+			get { return m_stream; }
+		}
+
+		public long Size
+		{
+			get { return m_size; }
+		}
 	}
 }

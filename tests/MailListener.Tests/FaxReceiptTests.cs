@@ -25,11 +25,11 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 
 			RunListener();
 
-			Note[] receipts = Find<Note>("WorkOrderId", (Nullables.NullableInt32)42).Where(n => n.UsernameId == fax.UsernameId && n.NoteId != fax.NoteId).OrderBy(n => n.NoteId).ToArray();
+			Note[] receipts = Find<Note>("WorkOrderId", (Nullables.NullableInt32)42).Where(n => n.UsernameId == fax.UsernameId && n.NoteId != fax.NoteId).OrderBy(n => n.NotesTypeId.Value).ToArray();
 			Assert.Equal(new[] { 2, 3 }, receipts.Select(n => n.NotesTypeId.Value).ToArray());
 			Assert.Equal("Delivered.", receipts[0].NoteContent.Trim());
 			Assert.Equal(new[] { "Fax delivered Re: ReceiptId:" + fax.NoteId, "Fax receipt: Unsuccessful fax transmission Re: ReceiptId:" + fax.NoteId },
-				SentTo(userEmail).Select(m => m.Subject).ToArray());
+				SentTo(userEmail).Select(m => m.Subject).OrderBy(m => m).ToArray());
 		}
 
 		[Fact]

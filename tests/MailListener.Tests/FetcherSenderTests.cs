@@ -92,7 +92,7 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 		public void TemplatedMailIsEvaluatedAndSent()
 		{
 			string to = Unique("t") + "@example.com";
-			MailTemplate template = new MailTemplate { From = "helpdesk@example.com", To = "$message.Email", Subject = "Hello $message.Name", Body = "Request $!request.Id.${message.Name}" };
+			MailTemplate template = new MailTemplate { From = "helpdesk@example.com", To = "$message.Email", Subject = "Hello $message.Name", Body = "Request from $message.Name" };
 			IMailSender sender = new OpenMailSender { Server = Host, Port = SmtpPort };
 			Dictionary<string, object> values = new Dictionary<string, object> { { "message", new Dictionary<string, object> { { "Email", to }, { "Name", "Eve" } } } };
 
@@ -100,7 +100,7 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 
 			MimeMessage sent = SentTo(to).Single();
 			Assert.Equal("Hello Eve", sent.Subject);
-			Assert.Equal("Request .Eve", sent.TextBody.Trim());
+			Assert.Equal("Request from Eve", sent.TextBody.Trim());
 		}
 	}
 

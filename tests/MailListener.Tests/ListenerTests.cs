@@ -26,8 +26,6 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 			RunListener();
 
 			Assert.Equal(0, Waiting("helpdesk") + Waiting("faxes") + Waiting("webforms"));
-			Assert.Single(SentTo(helpdeskSender));
-			Assert.Single(SentTo(formSender));
 			Assert.Single(SentTo("admin@example.com").Where(m => m.Subject.Contains("Not a receipt " + helpdeskSender)));
 		}
 

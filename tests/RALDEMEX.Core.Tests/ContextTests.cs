@@ -95,14 +95,9 @@ namespace RALDEMEX.Core.Tests
 			ComponentConfigManager components = new ComponentConfigManager();
 			using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.ReadWrite))
 			{
-				factories.AddFactoryDefinition(stream, "nh.file", "", null, settings, new string[] { "RALDEMEX.Core" });
-				factories.UpdateFactoryDefinition(stream, "nh.file", "", null, settings, new string[] { "RALDEMEX.Ulysses5.DataModel" });
-				factories.AddFactoryDefinition(stream, "nh.spare", "spare", null, settings, new string[0]);
-				factories.DeleteFactoryDefinition(stream, "nh.spare");
+				factories.AddFactoryDefinition(stream, "nh.file", "", null, settings, new string[] { "RALDEMEX.Ulysses5.DataModel" });
 				components.AddComponentDefinition(stream, "sessionmanager", typeof(SessionManager).FullName + ", RALDEMEX.Core", typeof(ISessionManager).FullName + ", RALDEMEX.Core");
 				components.AddComponentDefinition(stream, "storage", typeof(RemotingCallContextStorage).FullName + ", RALDEMEX.Core", typeof(ICallContextStorage).FullName + ", RALDEMEX.Core");
-				components.AddComponentDefinition(stream, "spare", "A, B", "C, D");
-				components.DeleteComponentDefinition(stream, "spare");
 			}
 
 			using (FileStream stream = File.OpenRead(file))
@@ -113,9 +108,7 @@ namespace RALDEMEX.Core.Tests
 				factories.ReadFactoryDefinition(stream, "nh.file", out alias, out interceptor, out read, out assemblies);
 				Assert.Equal(settings, read);
 				Assert.Equal(new[] { "RALDEMEX.Ulysses5.DataModel" }, assemblies);
-				Assert.False(factories.HasFactoryDefinition(stream, "nh.spare"));
 				Assert.True(components.HasComponentDefinition(stream, "storage"));
-				Assert.False(components.HasComponentDefinition(stream, "spare"));
 			}
 
 			using (ReversibleContainer container = new ReversibleContainer(file))

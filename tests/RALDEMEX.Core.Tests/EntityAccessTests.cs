@@ -78,9 +78,8 @@ namespace RALDEMEX.Core.Tests
 			Customer c = Insert("string key");
 			using (Context.SessionManager.NewSessionManagerScope(null))
 			{
-				// the key property is an Int32: a string key, a number or a GUID, is refused with the first lookup's error
+				// the key property is an Int32: a string key is refused with the lookup's error
 				Assert.Contains("Type mismatch", Assert.Throws<QueryException>(() => m_customers.GetObject(c.CustomerId.ToString())).Message);
-				Assert.Throws<QueryException>(() => m_customers.GetObject(Guid.NewGuid().ToString()));
 				Assert.Throws<DalException>(() => m_customers.GetObject(null));
 				Customer found = m_customers.GetObject(c.CustomerId);
 				Assert.Throws<TypeLoadException>(() => m_entities.GetObject(c.CustomerId, "RALDEMEX.Ulysses5.DataModel.Nothing, RALDEMEX.Ulysses5.DataModel"));

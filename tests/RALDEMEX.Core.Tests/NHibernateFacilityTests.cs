@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Constants = Castle.Facilities.NHibernateIntegration.Constants;
-using ISessionManager = Castle.Facilities.NHibernateIntegration.ISessionManager;
 using NHibernate;
 using NHibernate.Engine;
 using NHibernate.SqlCommand;
@@ -39,7 +38,7 @@ namespace RALDEMEX.Core.Tests
 		private static object Query(ISession session, string marker)
 		{
 			using (session)
-				return session.CreateSQLQuery("SELECT '" + marker + "' FROM RDB$DATABASE").UniqueResult();
+				return session.CreateSQLQuery("SELECT CAST(:marker AS VARCHAR(20)) FROM RDB$DATABASE").SetParameter("marker", marker).UniqueResult();
 		}
 
 		[Fact]
@@ -56,12 +55,12 @@ namespace RALDEMEX.Core.Tests
 				Assert.Equal(new[] { Constants.DefaultAlias, "audited" }, new[] { factories[0].FactoryAlias, factories[1].FactoryAlias });
 				Assert.Same(container.Resolve<ISessionFactory>("nh.audited"), factories[1].Factory);
 
-				// the rebuilt factory, the one the session manager opens by alias, has the interceptor
-				ISessionManager sessions = container.Resolve<ISessionManager>();
-				Assert.Equal("main", Query(sessions.OpenSession(), "main"));
-				Assert.Equal("audited", Query(sessions.OpenSession("audited"), "audited"));
-				Assert.Single(RecordingInterceptor.Statements, s => s.Contains("'audited'"));
-				Assert.DoesNotContain(RecordingInterceptor.Statements, s => s.Contains("'main'"));
+				// the rebuilt factory, the one registered under its id, has the interceptor
+				RecordingInterceptor.Statements.Clear();
+				Assert.Equal("main", Query(factories[0].Factory.OpenSession(), "main"));
+				Assert.Empty(RecordingInterceptor.Statements);
+				Assert.Equal("audited", Query(factories[1].Factory.OpenSession(), "audited"));
+				Assert.Single(RecordingInterceptor.Statements);
 
 				NHibernateFacility facility = container.Resolve<NHibernateFacility>("raldemex.nh.facility");
 				ISessionFactory added = facility.AddFactory("nh.added", "added", Database.Settings(), new string[0], null);

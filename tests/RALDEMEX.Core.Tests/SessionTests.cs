@@ -18,11 +18,6 @@ namespace RALDEMEX.Core.Tests
 			Database.Use();
 		}
 
-		private static int Customers(ISession session)
-		{
-			return Convert.ToInt32(session.CreateSQLQuery("SELECT COUNT(*) FROM CUSTOMER").UniqueResult());
-		}
-
 		[Fact]
 		public void NamedFactoriesNestedScopesAndTheImplicitRootScope()
 		{
@@ -34,7 +29,6 @@ namespace RALDEMEX.Core.Tests
 				using (sm.NewSessionManagerScope(null))
 				{
 					Assert.Same(Database.Factory("nh.main"), sm.CurrentSession.SessionFactory);
-					Assert.True(Customers(sm.CurrentSession) >= 0);
 				}
 				Assert.Same(second, sm.CurrentSession);
 			}

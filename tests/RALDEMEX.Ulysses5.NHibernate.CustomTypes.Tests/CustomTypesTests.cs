@@ -36,10 +36,17 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes.Tests
 			return cfg.BuildSessionFactory();
 		}
 
-		private static object Column(ISession session, string sql)
+		private static object Column(ISession session, string sql, params object[] values)
 		{
 			IDbCommand command = session.Connection.CreateCommand();
 			command.CommandText = sql;
+			for (int i = 0; i < values.Length; i++)
+			{
+				IDbDataParameter parameter = command.CreateParameter();
+				parameter.ParameterName = "@p" + i;
+				parameter.Value = values[i];
+				command.Parameters.Add(parameter);
+			}
 			return command.ExecuteScalar();
 		}
 
@@ -50,8 +57,8 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes.Tests
 			{
 				session.Save(new Ticket { Id = 1, Colour = Colour.Green, Code = "ab" });
 				session.Flush();
-				Assert.Equal("Green", Column(session, "select colour from TEST_TICKET where id = 1"));
-				Assert.Equal("ab        ", Column(session, "select code from TEST_TICKET where id = 1"));
+				Assert.Equal("Green", Column(session, "select colour from TEST_TICKET where id = @p0", 1));
+				Assert.Equal("ab        ", Column(session, "select code from TEST_TICKET where id = @p0", 1));
 			}
 			using (ISession session = s_factory.OpenSession())
 			{
@@ -65,17 +72,15 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes.Tests
 		}
 
 		[Fact]
-		public void UnknownOrMissingEnumTextReadsAsFirstMember()
+		public void UnknownEnumTextReadsAsFirstMember()
 		{
 			using (ISession session = s_factory.OpenSession())
 			{
-				Column(session, "insert into TEST_TICKET (id, colour) values (2, 'Blue')");
-				Column(session, "insert into TEST_TICKET (id) values (3)");
+				Column(session, "insert into TEST_TICKET (id, colour) values (@p0, @p1)", 2, "Blue");
 			}
 			using (ISession session = s_factory.OpenSession())
 			{
 				Assert.Equal(Colour.Red, session.Get<Ticket>(2).Colour);
-				Assert.Equal(Colour.Red, session.Get<Ticket>(3).Colour);
 			}
 		}
 

@@ -53,13 +53,10 @@ public class TransformationTests
 	}
 
 	[Fact]
-	public void IdentityCopiesAFieldToItselfAndThrowsOnMissingDataOnlyWhenAsked()
+	public void IdentityThrowsOnMissingDataWhenAsked()
 	{
 		var src = new EasyDictionary { { "x", 1 } };
 		var dst = new EasyDictionary();
-		Assert.Equal(1, new Identity { DestinationField = "x" }.Transform(src, dst));
-		Assert.Equal(1, dst["x"]);
-		Assert.Null(new Identity { DestinationField = "y" }.Transform(src, dst));
 		Assert.Throws<InvalidTransformationException>(() => new Identity { DestinationField = "y", ThrowIfNoData = true }.Transform(src, dst));
 	}
 

@@ -171,6 +171,7 @@ public class DatabaseTests
 		Assert.Equal(xml, ResourceManager.Current.GetXml(profile, "Plain"));
 		Assert.Equal(big, ResourceManager.Current.GetXml(profile, "PACKED"));
 		Assert.Null(ResourceManager.Current.GetResourceData(profile, "MISSING"));
+		Assert.Null(ResourceManager.Current.GetXml(profile, "Missing"));
 	}
 
 	[Fact]

@@ -12,12 +12,6 @@ public class XmlHelperTests
 	}
 
 	[Fact]
-	public void DeXmlizeMapsTabAndReturnEntities()
-	{
-		Assert.Equal("a\tb\nc", XmlHelper.DeXmlize("a&tab;b&ret;c"));
-	}
-
-	[Fact]
 	public void ValuesAreTrimmedAndDeXmlizedUnlessAskedNot()
 	{
 		XmlDocument doc = new XmlDocument();

@@ -213,7 +213,7 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 			string periodic = TempFile("periodic"), cron = TempFile("cron"), file = TempFile("file"), delay = TempFile("delay");
 			string components = "<components>\n"
 				+ Ticker("periodic", "PeriodicTicker", "<Period>1000</Period>")
-				+ Ticker("cron", "CronTicker", "<CronSchedule>* * * * *</CronSchedule>")
+				+ Ticker("cron", "CronTicker", "<CronSchedule>* * 31 2 *</CronSchedule>")
 				+ Ticker("file", "FileTicker", "<WatchPath>" + dir + "</WatchPath><WatchFilter>*.txt</WatchFilter>")
 				+ Ticker("delay", "DelayTicker", "<Ticker>${file}</Ticker><Delay>500</Delay>");
 			foreach (string ticker in new string[] { "periodic", "cron", "file", "delay" })
@@ -233,9 +233,8 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 			write.Wait();
 			// Each file is a header and one line per tick: every ticker ticks once when it starts, then as it is made to.
 			Assert.True(Lines(periodic).Length >= 1 + 4, "periodic");
-			// The cron ticker's next tick comes at once (it catches up on the minutes since minute 0), so close to its first
-			// that the row provider may take both as one; CronFiresOnlyWhenEveryFieldMatchesNow checks the schedule.
-			Assert.True(Lines(cron).Length >= 1 + 1, "cron");
+			// The cron ticker's schedule (31 February) never comes, so it ticks only when it starts.
+			Assert.Equal(1 + 1, Lines(cron).Length);
 			Assert.True(Lines(file).Length >= 1 + 3, "file");
 			// The delay ticker ticks when it starts, after the file ticker's start and after each file was written.
 			Assert.True(Lines(delay).Length >= 1 + 4, "delay");
@@ -255,6 +254,9 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 		[Fact]
 		public void CronFiresOnlyWhenEveryFieldMatchesNow()
 		{
+			// The checks take a few seconds and must all fall in one minute.
+			if (DateTime.Now.Second > 50)
+				Thread.Sleep((61 - DateTime.Now.Second) * 1000);
 			DateTime now = DateTime.Now;
 			int weekDay = now.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)now.DayOfWeek;
 			Assert.True(new Cron().Fires(now.Minute + " " + now.Hour + " " + now.Day + " " + now.Month + " " + weekDay));

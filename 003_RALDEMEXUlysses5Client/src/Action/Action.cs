@@ -8,25 +8,25 @@ using RALDEMEX.Ulysses5.Client.Delphi;
 
 namespace RALDEMEX.Ulysses5.Client.Action
 {
-	[AttributeUsage(AttributeTargets.Class)]
-	public class ActionAttribute : Attribute
-	{
-	}
+    [AttributeUsage(AttributeTargets.Class)]
+    public class ActionAttribute : Attribute
+    {
+    }
 
-	public interface IAction
-	{
-		string Name { get; }
-		string Caption { get; }
-		string Category { get; }
-		string Description { get; }
-		int ImageIndex { get; }
-		SearchMessage Run(SearchMessage data);
-	}
+    public interface IAction
+    {
+        string Name { get; }
+        string Caption { get; }
+        string Category { get; }
+        string Description { get; }
+        int ImageIndex { get; }
+        SearchMessage Run(SearchMessage data);
+    }
 
-	public interface IActionRegistry
-	{
-		void RegisterAction(Type t, ActionAttribute aa);
-		string RunAction(string actionName, string data);
-		string ListActions();
-	}
+    public interface IActionRegistry
+    {
+        void RegisterAction(Type t, ActionAttribute aa);
+        string RunAction(string actionName, string data);
+        string ListActions();
+    }
 }

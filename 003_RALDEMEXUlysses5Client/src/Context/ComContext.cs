@@ -11,36 +11,36 @@ using RALDEMEX.Ulysses5.Client.Mailing;
 
 namespace RALDEMEX.Ulysses5.Client.Context
 {
-	/// <summary>
-	/// Every member starts unset (null) except UlyssesProperties.
-	/// </summary>
-	public static class ComContext
-	{
-		private static UlyssesProperties m_properties = new UlyssesProperties();
+    /// <summary>
+    /// Every member starts unset (null) except UlyssesProperties.
+    /// </summary>
+    public static class ComContext
+    {
+        private static UlyssesProperties m_properties = new UlyssesProperties();
 
-		public static UlyssesProperties UlyssesProperties
-		{
-			get { return m_properties; }
-		}
+        public static UlyssesProperties UlyssesProperties
+        {
+            get { return m_properties; }
+        }
 
-		public static IDatabaseConfigurator Configurator;
-		public static IActionRegistry ActionRegistry;
-		public static ITemplateManager TemplateManager;
-		public static IMailer Mailer;
-	}
+        public static IDatabaseConfigurator Configurator;
+        public static IActionRegistry ActionRegistry;
+        public static ITemplateManager TemplateManager;
+        public static IMailer Mailer;
+    }
 
-	[AttributeUsage(AttributeTargets.Class)]
-	public class DatabaseConfiguratorAttribute : Attribute
-	{
-	}
+    [AttributeUsage(AttributeTargets.Class)]
+    public class DatabaseConfiguratorAttribute : Attribute
+    {
+    }
 
-	public interface IDatabaseConfigurator
-	{
-		void ConfigureDatabase(string database, int dbType, string username, string password, int usernameId);
-	}
+    public interface IDatabaseConfigurator
+    {
+        void ConfigureDatabase(string database, int dbType, string username, string password, int usernameId);
+    }
 
-	public interface ITemplateManager
-	{
-		string FormatDataRecord(string template, IDataRecord data);
-	}
+    public interface ITemplateManager
+    {
+        string FormatDataRecord(string template, IDataRecord data);
+    }
 }

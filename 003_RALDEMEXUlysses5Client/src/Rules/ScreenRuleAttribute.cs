@@ -7,29 +7,29 @@ using System;
 
 namespace RALDEMEX.Ulysses5.Client.Rules
 {
-	[AttributeUsage(AttributeTargets.Method)]
-	public class ScreenRuleAttribute : Attribute
-	{
-		private string m_screen;
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ScreenRuleAttribute : Attribute
+    {
+        private string m_screen;
 
-		public string Screen
-		{
-			get { return m_screen; }
-			set { m_screen = value; }
-		}
+        public string Screen
+        {
+            get { return m_screen; }
+            set { m_screen = value; }
+        }
 
-		public ScreenRuleAttribute()
-		{
-		}
+        public ScreenRuleAttribute()
+        {
+        }
 
-		public ScreenRuleAttribute(string screen)
-		{
-			Screen = screen;
-		}
-	}
+        public ScreenRuleAttribute(string screen)
+        {
+            Screen = screen;
+        }
+    }
 
-	[AttributeUsage(AttributeTargets.Method)]
-	public class ScreenRuleRegistrationAttribute : Attribute
-	{
-	}
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ScreenRuleRegistrationAttribute : Attribute
+    {
+    }
 }

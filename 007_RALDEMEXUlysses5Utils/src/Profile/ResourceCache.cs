@@ -128,12 +128,12 @@ namespace RALDEMEX.Ulysses5.Utils.Profile
 		/// </summary>
 		/// <param name="profileId"></param>
 		/// <param name="resource">the name of the resource to get</param>
-		/// <returns>the xml stored as a string; the resource is loaded first, as GetData does, and
-		/// one that is not in the database has no data to read.
+		/// <returns>the xml stored as a string if exists or null if it doesn't.
 		/// </returns>
 		public string GetXml( int profileId, string resource )
 		{
-			return GetResources( profileId ).GetXml( GetResource( profileId, resource ) );
+			Resource r = GetResource( profileId, resource );
+			return null == r.Data ? null : GetResources( profileId ).GetXml( r );
 		}
 
 		private ResourceCollection GetResources( int profileId )

@@ -7,4 +7,3 @@ namespace RALDEMEX.Ulysses5.Services.ServiceCollection { }
 namespace RALDEMEX.Ulysses5.Services.Persistence { }
 namespace RALDEMEX.Ulysses5.Services.DataTransfer.Event { }
 namespace RALDEMEX.Ulysses5.Services.Data.Impl.Rules { }
-namespace RALDEMEX.Ulysses5.Services.Design.UI { }

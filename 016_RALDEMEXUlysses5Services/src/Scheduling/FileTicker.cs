@@ -13,6 +13,7 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
 		private string m_watchPath;
 		private string m_watchFilter;
 		private FileSystemWatcher m_fsw;
+		private AutoResetEvent m_changed = new AutoResetEvent (false);
 		[Property("WatchDirectory", "The directory being watched for changes.")]
 		public string WatchPath {
 			get { return m_watchPath; }
@@ -37,7 +38,6 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
 			m_changed.WaitOne ();
 			m_fsw.EnableRaisingEvents = false;
 		}
-		private AutoResetEvent m_changed = new AutoResetEvent (false);
 		public FileTicker()
 		{
 			m_fsw = new FileSystemWatcher ();

@@ -78,14 +78,10 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
             {
 
                 IMessage<V> newMessage = CreateMessage(message,publisher);
-                if (null != m_lastMessage)
-                {
-                    // Link the new node after the tail, then move the tail to it; the first
-                    // publish starts the chain instead.
-                    m_lastMessage.Next = new MessageNode<V>(newMessage);
-                    m_lastMessage = m_lastMessage.Next;
-                }
-                else    m_lastMessage = new MessageNode<V>(newMessage);
+                // Link the new node after the tail (the placeholder while the queue is empty),
+                // then move the tail to it.
+                m_lastMessage.Next = new MessageNode<V>(newMessage);
+                m_lastMessage = m_lastMessage.Next;
                 m_logger.Debug("Message No "+ m_lastMessage.Index + " published");
                 List<IMessageSubscriber<V>> handled = new List<IMessageSubscriber<V>>();
                 foreach (IMessageSubscriber<V> subscriber in m_subscribers.Keys)
@@ -219,10 +215,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
         private MessageNode<V> GetNext(IMessageSubscriber<V> subscriber)
         {
             MessageNode<V> current = m_subscribers[subscriber];
-            if (null == current)
-                return this.m_lastMessage;
-            else
-                return current.Next;
+            return current.Next;
         }
 
         #endregion
@@ -245,7 +238,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
                 data.SubscriberCount = m_subscribers.Count;
                 // Reported numbers are node Index plus one, with zero for an empty queue: a tail
                 // with Index 9 gives LastMessageIndex 10.
-                data.LastMessageIndex = null == m_lastMessage? 0 : m_lastMessage.Index+1;
+                data.LastMessageIndex = m_lastMessage.Index+1;
                 data.FirstMessageIndex = data.LastMessageIndex;
                 // FirstMessageIndex drops to the lowest consumed position: subscribers at Index 4
                 // and 7 with tail 9 give 5. A subscriber that consumed nothing gives 0.
