@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RALDEMEX.Ulysses5.Services.Design.Common;
-using RALDEMEX.Ulysses5.Services.Design.UI;
 
 /// <summary>
 /// Services files for the designer tests, and answers to its list dialogs. Windows Forms under Mono needs a
@@ -37,24 +36,39 @@ static class Designs
 	}
 
 	/// <summary>
-	/// Answers the next list dialogs with the given entries, in order, and returns the entries each one offered.
-	/// Start it before the call that opens them: the dialogs are modal, and a timer answers from inside their loop.
+	/// Answers the next dialogs with the given entries, in order, and returns what each one offered: a list dialog's
+	/// entries, a text prompt's starting text, or a message box's title (its entry is only a placeholder). A null
+	/// entry, or one not in the list, cancels. Start it before the call that opens them: the dialogs are modal, and
+	/// a timer answers from inside their loop.
 	/// </summary>
 	public static List<string[]> Answer(params string[] choices)
 	{
 		List<string[]> offered = new List<string[]>();
 		Queue<string> answers = new Queue<string>(choices);
-		ListPromptDialog answered = null;
+		Form answered = null;
 		Timer timer = new Timer();
 		timer.Interval = 100;
 		timer.Tick += delegate {
-			ListPromptDialog dialog = Application.OpenForms.OfType<ListPromptDialog>().FirstOrDefault(d => d != answered);
+			Form dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(d => d.Modal && d != answered);
 			if (null == dialog)
 				return;
-			ListBox list = dialog.Controls.OfType<ListBox>().Single();
-			offered.Add(list.Items.Cast<string>().ToArray());
-			list.SelectedItem = answers.Dequeue();
-			dialog.DialogResult = null == list.SelectedItem ? DialogResult.Cancel : DialogResult.OK;
+			string answer = answers.Dequeue();
+			ListBox list = dialog.Controls.OfType<ListBox>().SingleOrDefault();
+			TextBox text = dialog.Controls.OfType<TextBox>().SingleOrDefault();
+			if (null != list)
+			{
+				offered.Add(list.Items.Cast<string>().ToArray());
+				list.SelectedItem = answer;
+				answer = (string)list.SelectedItem;
+			}
+			else if (null != text)
+			{
+				offered.Add(new[] { text.Text });
+				text.Text = answer;
+			}
+			else
+				offered.Add(new[] { dialog.Text });
+			dialog.DialogResult = null == answer ? DialogResult.Cancel : DialogResult.OK;
 			answered = dialog;
 			if (0 == answers.Count)
 				timer.Stop();

@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
-using RALDEMEX.Ulysses5.Services.Data.Import;
+using RALDEMEX.Ulysses5.DataModel;
+using RALDEMEX.Ulysses5.Mailing.Processing;
 using RALDEMEX.Ulysses5.Services.Design.Converters;
 using RALDEMEX.Ulysses5.Services.Design.Designer;
 using RALDEMEX.Ulysses5.Services.Design.Model;
@@ -32,6 +34,12 @@ public class WindowTests
 	IComponentCanvasItem Item(string id)
 	{
 		return canvas.Model.Items.OfType<IComponentCanvasItem>().Single(i => i.Id == id);
+	}
+
+	void Component(string command)
+	{
+		ToolStripMenuItem component = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Component");
+		component.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == command).PerformClick();
 	}
 
 	[Fact]
@@ -84,16 +92,51 @@ public class WindowTests
 	}
 
 	[Fact]
-	public void AddCreatesAComponentOfATypeFoundBesideTheProgram()
+	public void AddCreatesAComponentOfATypeFoundBesideTheProgramAndAGenericServiceWithTheArgumentPicked()
 	{
-		var offered = Designs.Answer("RALDEMEX.Ulysses5.Services.Data.Import.RowProvider");
-		ToolStripMenuItem component = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Component");
-		component.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Add...").PerformClick();
-		Assert.Contains("RALDEMEX.Ulysses5.Mailing.Pop3.Pop3Service", offered[0]);
-		Assert.Contains("RALDEMEX.Ulysses5.Mailing.Processing.MailTemplate", offered[0]);
-		Assert.DoesNotContain(offered[0], n => n.Contains("`"));
-		Assert.IsType<RowProvider>(Model.Components["rowprovider1"].Key);
-		Assert.Equal(canvas.ClientToReal(new PointF(20, 20)), Item("rowprovider1").Position);
+		var offered = Designs.Answer("RALDEMEX.Ulysses5.Mailing.Processing.ObjectMailer`1", typeof(IDictionary<string, object>).ToString());
+		Component("&Add...");
+		Assert.Subset(offered[0].ToHashSet(), new[] { "RALDEMEX.Ulysses5.Mailing.Pop3.Pop3Service", "RALDEMEX.Ulysses5.Mailing.Processing.MailTemplate",
+			"RALDEMEX.Ulysses5.Mailing.Processing.MailForwarder", "RALDEMEX.Ulysses5.Mailing.Processing.ObjectMailer`1" }.ToHashSet());
+		Assert.DoesNotContain("RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics.SimpleQueue`1", offered[0]);
+		Assert.Subset(offered[1].ToHashSet(), new[] { typeof(IDictionary<string, object>).ToString(), typeof(Customer).ToString(), typeof(Request).ToString() }.ToHashSet());
+		Assert.IsType<ObjectMailer<IDictionary<string, object>>>(Model.Components["objectmailer1"].Key);
+		Assert.Equal(canvas.ClientToReal(new PointF(20, 20)), Item("objectmailer1").Position);
+		form.Close();
+	}
+
+	[Fact]
+	public void DeleteDropsTheSelectedComponentAndEveryReferenceToIt()
+	{
+		canvas.Model.Click(new PointF(20, 30));
+		Component("&Delete");
+		Assert.False(Model.Components.ContainsKey("t1"));
+		Assert.Null(((DelayTicker)Model.Components["t2"].Key).Ticker);
+		Assert.Equal(new[] { "t2", "q" }, canvas.Model.Items.OfType<IComponentCanvasItem>().Select(i => i.Id));
+		Assert.Empty(canvas.Model.Items.OfType<ILinkItem>());
+		string saved = Model.ToWindsorConfig();
+		Assert.DoesNotContain("${t1}", saved);
+		Assert.DoesNotContain("t1=(", saved);
+		form.Close();
+	}
+
+	[Fact]
+	public void RenameKeysTheComponentByItsNewIdAndRefusesAnIdInTheModel()
+	{
+		canvas.Model.Click(new PointF(20, 30));
+		var offered = Designs.Answer("t2", "OK");
+		Component("&Rename...");
+		Assert.Equal("t1", offered[0].Single());
+		Assert.Equal(2, offered.Count);
+		Assert.Equal(new[] { "t1", "t2", "q" }, Model.Components.Keys);
+
+		Designs.Answer("clock");
+		Component("&Rename...");
+		Assert.False(Model.Components.ContainsKey("t1"));
+		Assert.Same(Item("clock"), canvas.Model.Items.OfType<ILinkItem>().Single().EndComponent);
+		string saved = Model.ToWindsorConfig();
+		Assert.Contains("<Ticker>${clock}</Ticker>", saved);
+		Assert.Contains("clock=(10.5,20.25)", saved);
 		form.Close();
 	}
 }

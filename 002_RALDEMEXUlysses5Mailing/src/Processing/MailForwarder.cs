@@ -19,6 +19,7 @@ namespace RALDEMEX.Ulysses5.Mailing.Processing
     /// Forwards email messages from one queue to another, using a template
     /// to transform the messages.
     /// </summary>
+    [ServiceAttribute("MailForwarder", "Forwards email messages from one queue to another, using a template to transform them.")]
     public class MailForwarder : IMessageSubscriber<SimpleEmail>, IMessagePublisher,
         IServiceComponent
     {

@@ -18,6 +18,15 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
             m_list.Dock = DockStyle.Fill;
             m_list.Items.AddRange(items);
             m_list.DoubleClick += delegate { DialogResult = DialogResult.OK; };
+            Controls.Add(m_list);
+            AddButtons(this);
+        }
+
+        /// <summary>
+        /// Docks OK and Cancel at the bottom of a prompt, as its accept and cancel buttons.
+        /// </summary>
+        internal static void AddButtons(Form dialog)
+        {
             Button ok = new Button();
             ok.Text = "OK";
             ok.DialogResult = DialogResult.OK;
@@ -26,11 +35,10 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
             cancel.Text = "Cancel";
             cancel.DialogResult = DialogResult.Cancel;
             cancel.Dock = DockStyle.Bottom;
-            Controls.Add(m_list);
-            Controls.Add(ok);
-            Controls.Add(cancel);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            dialog.Controls.Add(ok);
+            dialog.Controls.Add(cancel);
+            dialog.AcceptButton = ok;
+            dialog.CancelButton = cancel;
         }
 
         public static bool Show(string title, string[] items, ref string selected)

@@ -6,7 +6,10 @@
  * typed properties are edited with ObjectListConverter and ObjectListEditor over this model, and
  * any change to the model or to a property redraws the canvas. File > Save As writes
  * ServiceModel.ToWindsorConfig; Component > Add creates a component of a type that
- * GlobalTypeManager finds ([Service] or [DesignableObject] classes in the DLLs of the current folder).
+ * GlobalTypeManager finds ([Service] or [DesignableObject] classes in the DLLs of the current folder,
+ * a [GenericService] class with the type argument the user picks). Component > Delete and Rename
+ * act on the selected item, which raises Deleted or IdChanged; the window then drops the component
+ * from the model, or keys it by its new id.
  */
 using System;
 using System.Collections;
@@ -61,6 +64,8 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
             view.DropDownItems.Add("&Fit", null, delegate { m_canvas.fitToWidget(); });
             ToolStripMenuItem component = new ToolStripMenuItem("&Component");
             component.DropDownItems.Add("&Add...", null, delegate { AddComponent(); });
+            component.DropDownItems.Add("&Delete", null, delegate { DeleteComponent(); });
+            component.DropDownItems.Add("&Rename...", null, delegate { RenameComponent(); });
             menu.Items.AddRange(new ToolStripItem[] { file, view, component });
             Controls.Add(m_canvas);
             Controls.Add(m_vScroll);
@@ -100,23 +105,83 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
         }
 
         /// <summary>
-        /// Offers the concrete, non-generic [Service] and [DesignableObject] classes, and creates the
-        /// chosen one through its designer at the top left corner of the view.
+        /// Offers the concrete [Service] and [DesignableObject] classes, generic ones only with
+        /// [GenericService], and creates the chosen one through its designer at the top left corner
+        /// of the view.
         /// </summary>
         private void AddComponent()
         {
             List<Type> types = new List<Type>(GlobalTypeManager.Current.GetTypesWithAttribute(typeof(ServiceAttribute)));
             types.AddRange(GlobalTypeManager.Current.GetTypesWithAttribute(typeof(DesignableObjectAttribute)));
-            types.RemoveAll(delegate(Type t) { return !t.IsClass || t.IsAbstract || t.ContainsGenericParameters; });
+            types.RemoveAll(delegate(Type t) { return !t.IsClass || t.IsAbstract || (t.ContainsGenericParameters && !t.IsDefined(typeof(GenericServiceAttribute), true)); });
             string[] names = types.ConvertAll<string>(delegate(Type t) { return t.FullName; }).ToArray();
             string selected = null;
             if (!ListPromptDialog.Show("Add component", names, ref selected))
                 return;
             Type type = types[Array.IndexOf(names, selected)];
+            if (type.IsGenericTypeDefinition && null == (type = CloseGenericService(type)))
+                return;
             string id = null;
             object component = DesignerManager.CurrentManager.GetDesigner(type).GetNewComponent(type, ref id);
             if (null != component)
                 m_model.RegisterComponent(id, component, m_canvas.ClientToReal(new PointF(20, 20)));
+        }
+
+        /// <summary>
+        /// Offers the type arguments that the type's [GenericService] names: its ExtraTypes and,
+        /// when IncludeDataModelTypes is set, the entity classes of the data model (the public
+        /// classes of RALDEMEX.Ulysses5.DataModel). Gives the type
+        /// closed with the chosen one, or null when the user cancels.
+        /// </summary>
+        private Type CloseGenericService(Type type)
+        {
+            GenericServiceAttribute service = (GenericServiceAttribute)type.GetCustomAttributes(typeof(GenericServiceAttribute), true)[0];
+            List<Type> arguments = new List<Type>(service.ExtraTypes);
+            if (service.IncludeDataModelTypes)
+            {
+                foreach (Type t in GlobalTypeManager.Current.GetAllTypes())
+                    if (t.IsClass && t.IsPublic && !t.IsAbstract && "RALDEMEX.Ulysses5.DataModel" == t.Assembly.GetName().Name)
+                        arguments.Add(t);
+            }
+            string[] names = arguments.ConvertAll<string>(delegate(Type t) { return t.ToString(); }).ToArray();
+            string selected = null;
+            if (!ListPromptDialog.Show("Type argument of " + type.FullName, names, ref selected))
+                return null;
+            return type.MakeGenericType(arguments[Array.IndexOf(names, selected)]);
+        }
+
+        /// <summary>
+        /// The item of the component shown in the property grid, or null.
+        /// </summary>
+        private IComponentCanvasItem SelectedItem()
+        {
+            string id = m_model.ComponentId(m_properties.SelectedObject);
+            return null == id ? null : m_items[id];
+        }
+
+        private void DeleteComponent()
+        {
+            ComponentCanvasItem item = SelectedItem() as ComponentCanvasItem;
+            if (null != item)
+                item.Delete();
+        }
+
+        /// <summary>
+        /// Asks for the selected component's new id. An empty id, or one already in the model, is
+        /// refused, as ObjectListEditor requires of a new component's id.
+        /// </summary>
+        private void RenameComponent()
+        {
+            IComponentCanvasItem item = SelectedItem();
+            if (null == item)
+                return;
+            string id = item.Id;
+            if (!TextPromptDialog.Show("Rename " + item.Id, ref id) || id == item.Id)
+                return;
+            if (string.IsNullOrEmpty(id) || m_model.Components.ContainsKey(id))
+                MessageBox.Show(this, "The id \"" + id + "\" is empty or already in the model.", "Rename " + item.Id);
+            else
+                item.Id = id;
         }
 
         /// <summary>
@@ -135,6 +200,8 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
                 item.Selected = component == m_properties.SelectedObject;
                 item.PositionChanged += ItemMoved;
                 item.ComponentSelected += ItemSelected;
+                item.Deleted += ItemDeleted;
+                item.IdChanged += ItemRenamed;
                 m_items[entry.Key] = item;
                 m_canvas.Model.Items.Add(item);
             }
@@ -159,6 +226,37 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
         private void ItemMoved(object sender, ComponentItemEventArgs e)
         {
             m_model.Components[e.ComponentItem.Id] = new KeyValuePair<object, PointF>(e.ComponentItem.Component, e.ComponentItem.Position);
+        }
+
+        /// <summary>
+        /// Drops the item's component from the model, and clears each marked property of another
+        /// component that held it, so nothing refers to it any more.
+        /// </summary>
+        private void ItemDeleted(object sender, ComponentItemEventArgs e)
+        {
+            object deleted = e.ComponentItem.Component;
+            m_model.Components.Remove(e.ComponentItem.Id);
+            foreach (KeyValuePair<object, PointF> entry in m_model.Components.Values)
+            {
+                foreach (PropertyInfo pi in entry.Key.GetType().GetProperties())
+                {
+                    if (pi.IsDefined(typeof(PropertyAttribute), true) && pi.CanRead && pi.CanWrite && pi.GetValue(entry.Key, null) == deleted)
+                        pi.SetValue(entry.Key, null, null);
+                }
+            }
+            m_properties.SelectedObject = null;
+            m_model.OnModelChanged();
+        }
+
+        /// <summary>
+        /// Keys the item's component by the item's new id.
+        /// </summary>
+        private void ItemRenamed(object sender, ComponentItemEventArgs e)
+        {
+            string old = m_model.ComponentId(e.ComponentItem.Component);
+            m_model.Components[e.ComponentItem.Id] = m_model.Components[old];
+            m_model.Components.Remove(old);
+            m_model.OnModelChanged();
         }
 
         /// <summary>

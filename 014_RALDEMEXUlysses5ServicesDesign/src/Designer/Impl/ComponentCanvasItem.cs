@@ -1,9 +1,9 @@
 /*
  * Draws a component on the design canvas as a box holding its id and its type name: a Container of
  * a RectangleItem and two TextItems, at 1:1 scale. Moving it raises PositionChanged, changing its
- * id raises IdChanged, and a click selects it and raises ComponentSelected. A link leaves from the
- * middle of its right edge and arrives at the middle of its left edge, in the coordinates the link
- * paints with.
+ * id raises IdChanged, Delete raises Deleted, and a click selects it and raises ComponentSelected.
+ * A link leaves from the middle of its right edge and arrives at the middle of its left edge, in
+ * the coordinates the link paints with.
  */
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -71,6 +71,15 @@ namespace RALDEMEX.Ulysses5.Services.Design.Designer.Impl
                 if (null != IdChanged)
                     IdChanged(this, new ComponentItemEventArgs(this));
             }
+        }
+
+        /// <summary>
+        /// Asks for the item's component to be removed: raises Deleted.
+        /// </summary>
+        public void Delete()
+        {
+            if (null != Deleted)
+                Deleted(this, new ComponentItemEventArgs(this));
         }
 
         public void Refresh()
