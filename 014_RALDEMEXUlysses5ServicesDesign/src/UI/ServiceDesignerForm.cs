@@ -130,8 +130,8 @@ namespace RALDEMEX.Ulysses5.Services.Design.UI
         /// <summary>
         /// Offers the type arguments that the type's [GenericService] names: its ExtraTypes and,
         /// when IncludeDataModelTypes is set, the entity classes of the data model (the public
-        /// classes of RALDEMEX.Ulysses5.DataModel). Gives the type
-        /// closed with the chosen one, or null when the user cancels.
+        /// classes of RALDEMEX.Ulysses5.DataModel). Gives the type closed with the chosen one, or
+        /// null when the user cancels.
         /// </summary>
         private Type CloseGenericService(Type type)
         {
