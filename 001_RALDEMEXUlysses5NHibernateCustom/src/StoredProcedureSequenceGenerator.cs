@@ -27,29 +27,30 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 			if (null == m_storedProcName || 0 == m_storedProcName.Length)
 				throw new IdentifierGenerationException("You must specify the name of the stored procedure to be called by the StoreProcedureSequenceGenerator. (Declare a <param> subelement as follows: <param name=\"stored_procedure\">[SP NAME HERE]</param>)");
 
-			IDbCommand command = session.Connection.CreateCommand();
+			using (IDbCommand command = session.Connection.CreateCommand())
+			{
+				command.CommandText = m_storedProcName;
+				command.CommandType = CommandType.StoredProcedure;
 
-			command.CommandText = m_storedProcName;
-			command.CommandType = CommandType.StoredProcedure;
+				IDbDataParameter result = command.CreateParameter();
 
-			IDbDataParameter result = command.CreateParameter();
+				result.DbType = DbType.Int32;
+				// The identifier arrives as the procedure's return code, not as a result set, so
+				// ExecuteNonQuery is enough to fill it.
+				result.Direction = ParameterDirection.ReturnValue;
+				result.ParameterName = "nextid";
 
-			result.DbType = DbType.Int32;
-			// The identifier arrives as the procedure's return code, not as a result set, so
-			// ExecuteNonQuery is enough to fill it.
-			result.Direction = ParameterDirection.ReturnValue;
-			result.ParameterName = "nextid";
+				command.Parameters.Add(result);
 
-			command.Parameters.Add(result);
+				// Enlisting only a transaction that is still open makes the fetch run inside the
+				// session's current work.
+				if (null != session.ConnectionManager.Transaction && false == session.ConnectionManager.Transaction.WasCommitted && false == session.ConnectionManager.Transaction.WasRolledBack)
+					session.ConnectionManager.Transaction.Enlist(command);
 
-			// Enlisting only a transaction that is still open makes the fetch run inside the
-			// session's current work.
-			if (null != session.ConnectionManager.Transaction && false == session.ConnectionManager.Transaction.WasCommitted && false == session.ConnectionManager.Transaction.WasRolledBack)
-				session.ConnectionManager.Transaction.Enlist(command);
+				command.ExecuteNonQuery();
 
-			command.ExecuteNonQuery();
-
-			return ((IDbDataParameter)command.Parameters[0]).Value;
+				return ((IDbDataParameter)command.Parameters[0]).Value;
+			}
 		}
 
 		// If user wants to set their own SP name, they can set it explicitly
