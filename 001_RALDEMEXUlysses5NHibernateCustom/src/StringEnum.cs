@@ -49,14 +49,17 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 		{
 			try
 			{
-				// A null column gives a null string, which Enum.Parse rejects, and so does text
-				// that does not match a member name.
-				return Enum.Parse (typeof (T),m_stringType.NullSafeGet (rs,names) as string);
+				// A null column gives a null value, as NullSafeSet writes for null; Enum.Parse
+				// rejects text that does not match a member name.
+				string name = m_stringType.NullSafeGet (rs,names) as string;
+				if (name == null)
+					return null;
+				return Enum.Parse (typeof (T),name);
 			}
-			catch (Exception)
+			catch (Exception e)
 			{
-				// Any such failure returns the first entry of Enum.GetValues instead of raising.
-				return Enum.GetValues (typeof (T)).GetValue (0);
+				// Any such failure is raised rather than replaced by a default value.
+				throw new HibernateException ("Cannot map column value to " + typeof (T).Name,e);
 			}
 
 		}// end of function NullSafeGet()

@@ -72,7 +72,7 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes.Tests
 		}
 
 		[Fact]
-		public void UnknownEnumTextReadsAsFirstMember()
+		public void UnknownEnumTextIsRefused()
 		{
 			using (ISession session = s_factory.OpenSession())
 			{
@@ -80,7 +80,7 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes.Tests
 			}
 			using (ISession session = s_factory.OpenSession())
 			{
-				Assert.Equal(Colour.Red, session.Get<Ticket>(2).Colour);
+				Assert.Throws<HibernateException>(() => session.Get<Ticket>(2));
 			}
 		}
 
