@@ -117,26 +117,32 @@ namespace RALDEMEX.Ulysses5.Mailing.Pop3
 				Port = 110;
 
 			OpenPOP.POP3.POPClient mbox = new OpenPOP.POP3.POPClient(Server, Port, User, Password, OpenPOP.POP3.AuthenticationMethod.TRYBOTH);
-			int messageCount = mbox.GetMessageCount();
-
-			// POP3 numbers messages from 1, hence i + 1; a message marked for deletion keeps its
-			// number until the session ends, so later numbers stay valid after earlier deletions.
-			for (int i = 0; i < messageCount; i++)
+			try
 			{
-				// Each message is converted into a fresh SimpleEmail. Deletion happens only after
-				// Publish returns, so a message whose publish throws stays in the mailbox.
-				Message msg = mbox.GetMessage(i + 1, false);
-				SimpleEmail email = new SimpleEmail();
-				TransferOpenPopToMailMessage(msg, email);
+				int messageCount = mbox.GetMessageCount();
 
-				// now publish this email to the queue
-				Queue.Publish(this, email);
+				// POP3 numbers messages from 1, hence i + 1; a message marked for deletion keeps its
+				// number until the session ends, so later numbers stay valid after earlier deletions.
+				for (int i = 0; i < messageCount; i++)
+				{
+					// Each message is converted into a fresh SimpleEmail. Deletion happens only after
+					// Publish returns, so a message whose publish throws stays in the mailbox.
+					Message msg = mbox.GetMessage(i + 1, false);
+					SimpleEmail email = new SimpleEmail();
+					TransferOpenPopToMailMessage(msg, email);
 
-				// delete message?
-				if (!LeaveMessages)
-					mbox.DeleteMessage(i+1);
+					// now publish this email to the queue
+					Queue.Publish(this, email);
+
+					// delete message?
+					if (!LeaveMessages)
+						mbox.DeleteMessage(i+1);
+				}
 			}
-			mbox.Disconnect();
+			finally
+			{
+				mbox.Disconnect();
+			}
 		}
 
 		/// <summary>
