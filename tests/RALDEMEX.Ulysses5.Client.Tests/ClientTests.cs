@@ -297,6 +297,10 @@ namespace RALDEMEX.Ulysses5.Client.Tests
 			Assert.Equal("c=1\nB=3\nd=4", list.Text);
 			Assert.Equal("1", new StringList(list.Text).Values["C"]);
 			Assert.Equal("", list.Values["a"]);
+			// renaming the later of two lines with one key leaves the key with the earlier line
+			StringList twice = new StringList("a=1\r\na=2");
+			twice[1] = "e=2";
+			Assert.Equal("1", twice.Values["a"]);
 		}
 
 		[Fact]

@@ -69,7 +69,7 @@ namespace RALDEMEX.Ulysses5.Client.Delphi
                     // the key and the '=' stay part of the key and the value.
                     m_data.Add(tmp.TrimEnd(new char[] { '\r'}));
 
-                    KeyValuePair<String, String> kvp = SplitLine(tmp);
+                    KeyValuePair<String, String> kvp = SplitLine(tmp.TrimEnd(new char[] { '\r'}));
 
                     // The first occurrence wins: after "a=1" and then "A=2", key "a" still points
                     // at the earlier line.
@@ -109,7 +109,6 @@ namespace RALDEMEX.Ulysses5.Client.Delphi
                             }
                         }
                     }
-                    else m_dico.Remove(kvpPrevious.Key);
                 }
                 // The new key points here when it is new or when its current holder sits at this
                 // index or later, so the dictionary keeps the earliest line.
