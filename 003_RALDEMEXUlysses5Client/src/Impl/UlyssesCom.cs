@@ -140,20 +140,22 @@ namespace RALDEMEX.Ulysses5.Client.Impl
             try
             {
                 Directory.SetCurrentDirectory(assembliesPath);
-                RegisterAssemblies(assembliesPath, scanFiles);
 
                 // These calls connect the rules manager to this object's event raisers so that
-                // rules run later can reach host controls. They are skipped when
-                // RegisterAssemblies throws, for example while listing assemblies.
+                // rules run later can reach host controls. They are made before scanning so they
+                // stay in place even when RegisterAssemblies throws.
                 GlobalRulesManager.Instance.SetProperty = new ControlPropertySetter(OnSetControlProperty);
                 GlobalRulesManager.Instance.GetProperty = new ControlPropertyGetter(OnGetControlProperty);
                 GlobalRulesManager.Instance.isDebug = m_debug;
+
+                RegisterAssemblies(assembliesPath, scanFiles);
             }
             catch (Exception e)
             {
-                // The exception is not rethrown, so the host gets no sign that initialisation
+                // The exception is rethrown after logging, so the host learns that initialisation
                 // failed.
                 Log("Error initialising: " + e.Message + "\n" + e.StackTrace);
+                throw;
             }
             finally
             {
@@ -531,15 +533,22 @@ namespace RALDEMEX.Ulysses5.Client.Impl
             if (configurators.Count > 0)
             {
                 // The as cast yields null when the type does not implement the interface, so the
-                // next call would throw NullReferenceException, which RegisterAssemblies catches
-                // and logs.
-                ComContext.Configurator = Activator.CreateInstance(configurators[0].Type) as IDatabaseConfigurator;
-                ComContext.Configurator.ConfigureDatabase(
-                    ComContext.UlyssesProperties.DbAlias, 
-                    ComContext.UlyssesProperties.DbType, 
-                    ComContext.UlyssesProperties.DbLogin, 
-                    ComContext.UlyssesProperties.DbPassword, 
-                    ComContext.UlyssesProperties.UserId);
+                // next call would throw NullReferenceException, which is caught and logged here so
+                // the remaining components are still installed.
+                try
+                {
+                    ComContext.Configurator = Activator.CreateInstance(configurators[0].Type) as IDatabaseConfigurator;
+                    ComContext.Configurator.ConfigureDatabase(
+                        ComContext.UlyssesProperties.DbAlias, 
+                        ComContext.UlyssesProperties.DbType, 
+                        ComContext.UlyssesProperties.DbLogin, 
+                        ComContext.UlyssesProperties.DbPassword, 
+                        ComContext.UlyssesProperties.UserId);
+                }
+                catch (Exception e)
+                {
+                    Log("Error configuring database: " + e.Message + "\n" + e.StackTrace);
+                }
             }
 
             // Assignments happen only when a type is found, so a missing component leaves the
