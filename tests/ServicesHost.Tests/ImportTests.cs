@@ -150,6 +150,7 @@ namespace RALDEMEX.Ulysses5.Services.Host.Tests
 				Assert.Equal(new DateTime(year, 7, 31), FinancialPeriodUtil.GetNext(periods[0], retriever).PeriodEndDate.Value);
 				Assert.Equal(new DateTime(year, 6, 30), FinancialPeriodUtil.GetPrevious(periods[1], retriever).PeriodEndDate.Value);
 				Assert.Equal(new DateTime(year, 7, 31), FinancialPeriodUtil.GetContainingDate(new DateTime(year, 7, 1), retriever).PeriodEndDate.Value);
+				Assert.Equal(new DateTime(year, 6, 30), FinancialPeriodUtil.GetContainingDate(new DateTime(year, 6, 30), retriever).PeriodEndDate.Value);
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Data
         {
             // The date is wrapped in NullableDateTime to match the PeriodEndDate values the other
             // lookups pass.
-            return r.FindOrderedEntity("FinancialPeriod", ">", "PeriodEndDate", new NullableDateTime(date), "PeriodEndDate", true) as FinancialPeriod;
+            return r.FindOrderedEntity("FinancialPeriod", ">=", "PeriodEndDate", new NullableDateTime(date), "PeriodEndDate", true) as FinancialPeriod;
         }
         public static FinancialPeriod GetNamed(string name, IEntityRetriever r)
         {
