@@ -225,7 +225,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
                     }
                     // The exception is rethrown after publishing, so it reaches the caller of
                     // ProcessMessage even when an error queue is set.
-                    throw ex;
+                    throw;
                 }
             } finally {
                 // The session is closed whether the import committed, rolled back or threw, and
@@ -435,7 +435,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
                     transaction2.Rollback();
                     otherSession.Close();
                 }
-                throw ex;
+                throw;
             }
         }
 
@@ -452,9 +452,9 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
             // depreciation. A positive value is offset by an equal negative extra cost of the
             // zeroize cost type. Example: ItemValue 1000, extra costs 100 and depreciation 300
             // give 800, so a cost of -800 is created; a zero or negative value is left as it is.
-            // ItemValue must be set, because its Value is read.
+            // A null ItemValue counts as zero.
             decimal depreciatedValue = GetTotalDepreciation(si, retriever);
-            decimal discrepancy = itemValue + si.ItemValue.Value - depreciatedValue;
+            decimal discrepancy = itemValue + ((si.ItemValue != (NullableDecimal)DBNull.Value) ? si.ItemValue.Value : 0.0M) - depreciatedValue;
             if (discrepancy > 0) {
                 CreateExtraCost(si, -discrepancy, session, ZeroizeNBVCostTypeId, "Item transferred away - Zero NBV");
             }
@@ -537,7 +537,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
             // 600; a new cost of 750 adds an extra cost of 150, and 500 adds -100. This reads and
             // writes this database through m_retriever and m_session.
             decimal depreciatedValue = GetTotalDepreciation(si, m_retriever);
-            decimal discrepancy = itemValue + si.ItemValue.Value - depreciatedValue;
+            decimal discrepancy = itemValue + ((si.ItemValue != (NullableDecimal)DBNull.Value) ? si.ItemValue.Value : 0.0M) - depreciatedValue;
             decimal delta = newItemCost - discrepancy;
             CreateExtraCost(si, delta, m_session, AdjustNBVCostTypeId, "Item transferred here - Reconcile NBV");
         }
