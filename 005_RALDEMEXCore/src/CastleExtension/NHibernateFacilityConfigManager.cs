@@ -264,6 +264,8 @@ namespace RALDEMEX.Core.CastleExtension
 		                                    out string[] assemblies)
 		{
 			XmlNode factoryNode = doc.SelectSingleNode(string.Format("//facility[@id='nhibernate.facility']/factory[@id='{0}']", factoryId));
+			if (null == factoryNode)
+				throw new ArgumentException(string.Format("Could not find a definition for a NHibernate session factory with id='{0}'", factoryId));
 			alias = factoryNode.Attributes["alias"] != null ? factoryNode.Attributes["alias"].Value : "";
 			interceptorTypeName = factoryNode.Attributes["interceptor"] != null ? interceptorTypeName = factoryNode.Attributes["interceptor"].Value : null;
 			settings = new Dictionary<string, string>();
