@@ -493,10 +493,11 @@ namespace RALDEMEX.Ulysses5.DataModel
             set
             {
                 m_customer = value;
-                // This line reads value.CustomerId with no null check, so assigning null leaves
-                // m_customer null, throws NullReferenceException here and keeps the previous
-                // CustomerId.
-                this.CustomerId = value.CustomerId;
+                // Assigning null clears both the reference and CustomerId.
+                if (value == null)
+                    this.CustomerId = (NullableInt32)DBNull.Value;
+                else
+                    this.CustomerId = value.CustomerId;
             }
         }
 
