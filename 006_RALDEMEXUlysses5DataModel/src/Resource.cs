@@ -87,7 +87,10 @@ namespace RALDEMEX.Ulysses5.DataModel
         /// <returns>The hash code</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (m_profileId * 397) ^ (null == m_name ? 0 : m_name.GetHashCode());
+            }
         }
 		#endregion
 		#region Member Variables
