@@ -95,7 +95,7 @@ namespace RALDEMEX.Ulysses5.Utils.Profile.Search
 				foreach (DataColumn col in source.Columns)
 				{
 					Object obj = row[col];
-					if (null == obj) newRow.Add(null ); else newRow.Add(obj.ToString());
+					if (null == obj || Convert.IsDBNull(obj)) newRow.Add(null ); else newRow.Add(obj.ToString());
 				}
 				returnValue.Add(newRow);
 			}
