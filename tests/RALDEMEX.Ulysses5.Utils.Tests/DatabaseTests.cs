@@ -193,7 +193,7 @@ public class DatabaseTests
 			+ "<filter><category>2</category><type>uftCalendar</type></filter>"
 			+ "</search></searches></profile>");
 		Search search = searches.GetNamedSearch("Customers");
-		Assert.Null(search.FilterGroups[2][1]);
+		Assert.Single(search.FilterGroups[2]);
 
 		SearchExecutor executor = new SearchExecutor(search);
 		List<KeyValuePair<int, int>> active = new List<KeyValuePair<int, int>>();

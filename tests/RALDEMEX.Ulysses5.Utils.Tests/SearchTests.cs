@@ -30,7 +30,7 @@ public class SearchTests
 		Assert.Equal(50, s.Columns[0].Width);
 		Assert.IsType<StringFilter>(s.FilterGroups[1][0]);
 		Assert.Equal("hold = 'N'", s.FilterGroups[2][0].Statement);
-		Assert.Null(s.FilterGroups[2][1]);
+		Assert.Single(s.FilterGroups[2]);
 		Assert.Null(SearchManager.Current.GetNamedSearch("requests"));
 	}
 

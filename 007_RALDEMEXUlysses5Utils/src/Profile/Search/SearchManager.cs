@@ -89,7 +89,11 @@ namespace RALDEMEX.Ulysses5.Utils.Profile.Search
                 // filters
                 XmlNodeList cfilters = searchElt.SelectNodes("./filter");
                 foreach (XmlNode cfilter in cfilters)
-                    result.AddFilter( Int32.Parse(XmlHelper.ElementValue(cfilter, "./category")), LoadFilter(cfilter) );
+                {
+                    ISearchFilter filter = LoadFilter(cfilter);
+                    if (filter != null)
+                        result.AddFilter( Int32.Parse(XmlHelper.ElementValue(cfilter, "./category")), filter );
+                }
                 return result;
             }
             return null;
@@ -97,7 +101,7 @@ namespace RALDEMEX.Ulysses5.Utils.Profile.Search
 
         /// <summary>
         /// The type element picks the filter class. Any type other than the three listed leaves the
-        /// result null, and that null is still passed on to AddFilter.
+        /// result null, and LoadSearch then skips that filter.
         /// </summary>
         private static ISearchFilter LoadFilter(XmlNode cfilter)
         {
