@@ -65,6 +65,8 @@ public class ServiceHoursHelperTests
 		Assert.Equal(7, s[4].Value.Hour);
 		Assert.False(ServiceHoursHelper.GetRequestWorkingHours(r, new Param(), out s, out e));
 		Assert.Null(s);
+		// overnight hours (22:00 to 06:00 the next day) hold no working period
+		Assert.False(ServiceHoursHelper.GetRequestWorkingHours(r, WorkWeek(new Param(), 22), out s, out e));
 	}
 
 	[Theory]

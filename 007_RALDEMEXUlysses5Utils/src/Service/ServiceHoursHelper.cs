@@ -62,20 +62,20 @@ namespace RALDEMEX.Ulysses5.Utils.Service
 
         /// <summary>
         /// True when any single day has both times set and its end strictly later than its start;
-        /// days with equal or missing times don't count. Full DateTime values are compared here,
-        /// while the deadline code uses only their TimeOfDay.
+        /// days with equal or missing times don't count. Only the TimeOfDay of each value is
+        /// compared here, as in the deadline code.
         /// </summary>
         public static bool ContainsAWorkingPeriod(NullableDateTime monStartTime, NullableDateTime monEndTime, NullableDateTime tueStartTime, NullableDateTime tueEndTime,
             NullableDateTime wedStartTime, NullableDateTime wedEndTime, NullableDateTime thuStartTime, NullableDateTime thuEndTime, NullableDateTime friStartTime, NullableDateTime friEndTime,
             NullableDateTime satStartTime, NullableDateTime satEndTime, NullableDateTime sunStartTime, NullableDateTime sunEndTime)
         {
-            return (monStartTime.HasValue && monEndTime.HasValue && monEndTime.Value > monStartTime.Value) ||
-                (tueStartTime.HasValue && tueEndTime.HasValue && tueEndTime.Value > tueStartTime.Value) ||
-                (wedStartTime.HasValue && wedEndTime.HasValue && wedEndTime.Value > wedStartTime.Value) ||
-                (thuStartTime.HasValue && thuEndTime.HasValue && thuEndTime.Value > thuStartTime.Value) ||
-                (friStartTime.HasValue && friEndTime.HasValue && friEndTime.Value > friStartTime.Value) ||
-                (satStartTime.HasValue && satEndTime.HasValue && satEndTime.Value > satStartTime.Value) ||
-                (sunStartTime.HasValue && sunEndTime.HasValue && sunEndTime.Value > sunStartTime.Value);
+            return (monStartTime.HasValue && monEndTime.HasValue && monEndTime.Value.TimeOfDay > monStartTime.Value.TimeOfDay) ||
+                (tueStartTime.HasValue && tueEndTime.HasValue && tueEndTime.Value.TimeOfDay > tueStartTime.Value.TimeOfDay) ||
+                (wedStartTime.HasValue && wedEndTime.HasValue && wedEndTime.Value.TimeOfDay > wedStartTime.Value.TimeOfDay) ||
+                (thuStartTime.HasValue && thuEndTime.HasValue && thuEndTime.Value.TimeOfDay > thuStartTime.Value.TimeOfDay) ||
+                (friStartTime.HasValue && friEndTime.HasValue && friEndTime.Value.TimeOfDay > friStartTime.Value.TimeOfDay) ||
+                (satStartTime.HasValue && satEndTime.HasValue && satEndTime.Value.TimeOfDay > satStartTime.Value.TimeOfDay) ||
+                (sunStartTime.HasValue && sunEndTime.HasValue && sunEndTime.Value.TimeOfDay > sunStartTime.Value.TimeOfDay);
         }
 
         /// <summary>
