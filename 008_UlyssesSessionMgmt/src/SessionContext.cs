@@ -29,10 +29,11 @@ namespace Ulysses.SessionMgmt
 			{
 				if (m_sessionManager == null)
 				{
-					m_sessionManager = SessionManagerFactory.GetTorrenoSessionManager();
+					ITorrenoSessionManager manager = SessionManagerFactory.GetTorrenoSessionManager();
 					// Initialise runs only when a manager is first cached here; after Clear, the
 					// next read fetches and initialises it again.
-					m_sessionManager.Initialise();
+					manager.Initialise();
+					m_sessionManager = manager;
 				}
 				
 				return m_sessionManager;
