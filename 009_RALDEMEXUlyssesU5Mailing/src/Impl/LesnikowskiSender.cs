@@ -83,69 +83,76 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl
                 Connect();
                 bcon = true;
             }
-            SimpleMailMessage mailmsg = new SimpleMailMessage();
-            foreach (MailAttachment att in msg.Attachments)
+            try
             {
-                MimeData mb = new MimeData();
-                if (att.ContentType != null)
+                SimpleMailMessage mailmsg = new SimpleMailMessage();
+                foreach (MailAttachment att in msg.Attachments)
                 {
-                    char[] seps = new char[1];
-                    seps[0] = '/';
-                    // Splits on the first slash only. "application/pdf" gives "application" and
-                    // "pdf", and "text/plain; charset=utf-8" keeps "plain; charset=utf-8" as the
-                    // subtype. A value without a slash gives one element, which leaves the content
-                    // type unset.
-                    string[] tmp = att.ContentType.Split(seps, 2);
-                    if ((tmp != null) && (2 == tmp.Length))
+                    MimeData mb = new MimeData();
+                    if (att.ContentType != null)
                     {
-                        mb.ContentType = new ContentType();
-                        mb.ContentType.TypeName = tmp[0];
-                        mb.ContentType.SubtypeName = tmp[1];
+                        char[] seps = new char[1];
+                        seps[0] = '/';
+                        // Splits on the first slash only. "application/pdf" gives "application" and
+                        // "pdf", and "text/plain; charset=utf-8" keeps "plain; charset=utf-8" as the
+                        // subtype. A value without a slash gives one element, which leaves the content
+                        // type unset.
+                        string[] tmp = att.ContentType.Split(seps, 2);
+                        if ((tmp != null) && (2 == tmp.Length))
+                        {
+                            mb.ContentType = new ContentType();
+                            mb.ContentType.TypeName = tmp[0];
+                            mb.ContentType.SubtypeName = tmp[1];
+                        }
                     }
-                }
 
-                if (att.FileName != null)
+                    if (att.FileName != null)
+                    {
+                        mb.LoadFromFile(att.FileName);
+                        mb.FileName = System.IO.Path.GetFileName(att.FileName);
+                    }
+                    else
+                    {
+                        mb.Data = att.Data;
+                        mb.FileName = att.Name;
+                    }
+                    if (att.Name != null)
+                        mb.FileName = att.Name;
+                    // Attachments are always Base64-encoded for transfer.
+                    mb.ContentTransferEncoding = new ContentEncoding(MimeEncoding.Base64);
+                    mailmsg.Attachments.Add(mb);
+
+                }
+                foreach (MailAddress ma in msg.ToAddresses)
                 {
-                    mb.LoadFromFile(att.FileName);
-                    mb.FileName = System.IO.Path.GetFileName(att.FileName);
+                    mailmsg.To.Add(new MailBox(ma.Email, ma.Name));
                 }
-                else
+                foreach (MailAddress ma in msg.CcAddresses)
                 {
-                    mb.Data = att.Data;
-                    mb.FileName = att.Name;
+                    mailmsg.Cc.Add(new MailBox(ma.Email, ma.Name));
                 }
-                mb.FileName = att.Name;
-                // Attachments are always Base64-encoded for transfer.
-                mb.ContentTransferEncoding = new ContentEncoding(MimeEncoding.Base64);
-                mailmsg.Attachments.Add(mb);
+                foreach (MailAddress ma in msg.BccAddresses)
+                {
+                    mailmsg.Bcc.Add(new MailBox(ma.Email, ma.Name));
+                }
 
+                mailmsg.Subject = msg.Subject;
+                if (null != msg.TextBody)
+                    mailmsg.TextDataString = msg.TextBody;
+                if (null != msg.HtmlBody)
+                    mailmsg.HtmlDataString = msg.HtmlBody;
+                if (null != msg.Sender)
+                    mailmsg.Sender = new MailBox(msg.Sender.Email, msg.Sender.Name);
+                // Renders the assembled message into its MIME form before it is handed to the SMTP
+                // client.
+                SmtpMail mail = new SmtpMail(mailmsg.CreateMail());
+                m_mailer.SendMessage(mail);
             }
-            foreach (MailAddress ma in msg.ToAddresses)
+            finally
             {
-                mailmsg.To.Add(new MailBox(ma.Email, ma.Name));
+                if (bcon)
+                    Close();
             }
-            foreach (MailAddress ma in msg.CcAddresses)
-            {
-                mailmsg.Cc.Add(new MailBox(ma.Email, ma.Name));
-            }
-            foreach (MailAddress ma in msg.BccAddresses)
-            {
-                mailmsg.Bcc.Add(new MailBox(ma.Email, ma.Name));
-            }
-
-            mailmsg.Subject = msg.Subject;
-            if (null != msg.TextBody)
-                mailmsg.TextDataString = msg.TextBody;
-            if (null != msg.HtmlBody)
-                mailmsg.HtmlDataString = msg.HtmlBody;
-            if (null != msg.Sender)
-                mailmsg.Sender = new MailBox(msg.Sender.Email, msg.Sender.Name);
-            // Renders the assembled message into its MIME form before it is handed to the SMTP
-            // client.
-            SmtpMail mail = new SmtpMail(mailmsg.CreateMail());
-            m_mailer.SendMessage(mail);
-            if (bcon)
-                Close();
             return true;
         }
 
@@ -162,43 +169,48 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl
                 Connect();
                 bcon = true;
             }
-
-            SimpleMailMessage em = new SimpleMailMessage();
-            em.Date = DateTime.Now;
-            em.Subject = subject;
-            em.To.Add(new MailBox(recipient, null));
-            em.From.Add(new MailBox(from, null));
-            em.TextDataString = body;
-            if (null != cc)
+            try
             {
-                foreach (string s in cc)
-                    em.Cc.Add(new MailBox(s, null));
-            }
-            if (null != bcc)
-            {
-                foreach (string s in bcc)
-                    em.Bcc.Add(new MailBox(s, null));
-            }
-            // Each path becomes a binary attachment read from disk, named after the file name
-            // without its directory.
-            if (null != attachments)
-            {
-                foreach (string s in attachments)
+                SimpleMailMessage em = new SimpleMailMessage();
+                em.Date = DateTime.Now;
+                em.Subject = subject;
+                em.To.Add(new MailBox(recipient, null));
+                em.From.Add(new MailBox(from, null));
+                em.TextDataString = body;
+                if (null != cc)
                 {
-                    MimeData mb = new MimeData();
-                    mb.ContentTransferEncoding = new ContentEncoding(MimeEncoding.Base64);
-                    mb.ContentTransferEncoding.MimeEncoding = MimeEncoding.Base64;
-                    mb.ContentType = new ContentType("application", "octet-stream");
-                    mb.LoadFromFile(s);
-                    mb.ContentDisposition.DispositionName = "attachment";
-                    mb.ContentDisposition.FileName = System.IO.Path.GetFileName(s);
-                    em.Attachments.Add(mb);
+                    foreach (string s in cc)
+                        em.Cc.Add(new MailBox(s, null));
                 }
+                if (null != bcc)
+                {
+                    foreach (string s in bcc)
+                        em.Bcc.Add(new MailBox(s, null));
+                }
+                // Each path becomes a binary attachment read from disk, named after the file name
+                // without its directory.
+                if (null != attachments)
+                {
+                    foreach (string s in attachments)
+                    {
+                        MimeData mb = new MimeData();
+                        mb.ContentTransferEncoding = new ContentEncoding(MimeEncoding.Base64);
+                        mb.ContentTransferEncoding.MimeEncoding = MimeEncoding.Base64;
+                        mb.ContentType = new ContentType("application", "octet-stream");
+                        mb.LoadFromFile(s);
+                        mb.ContentDisposition.DispositionName = "attachment";
+                        mb.ContentDisposition.FileName = System.IO.Path.GetFileName(s);
+                        em.Attachments.Add(mb);
+                    }
+                }
+                SmtpMail mail = new SmtpMail(em.CreateMail());
+                m_mailer.SendMessage(mail);
             }
-            SmtpMail mail = new SmtpMail(em.CreateMail());
-            m_mailer.SendMessage(mail);
-            if (bcon)
-                Close();
+            finally
+            {
+                if (bcon)
+                    Close();
+            }
 
             return true;
         }
