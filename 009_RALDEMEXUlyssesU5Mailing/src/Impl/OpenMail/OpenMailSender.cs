@@ -177,6 +177,16 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl.OpenMail
                 foreach (string s in bcc)
                     em.BccAddresses.Add(new EmailAddress(s));
             }
+            if (null != attachments)
+            {
+                foreach (string path in attachments)
+                {
+                    FileAttachment fa = new FileAttachment(new System.IO.FileInfo(path));
+                    fa.FileName = System.IO.Path.GetFileName(path);
+                    fa.Encoding = EncodingType.BASE64;
+                    em.AddMixedAttachment(fa);
+                }
+            }
 
             return SendEmailMessage(em);
         }
