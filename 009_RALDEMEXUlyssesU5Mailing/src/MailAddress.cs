@@ -175,7 +175,7 @@ namespace RALDEMEX.Ulysses.U5.Mailing
                 subDomain += CFWS;
                 string domain = "(?'domain'";
                 domain += subDomain;
-                domain += "(:?";
+                domain += "(?:";
                 part = "\\. " + CFWS + " " + subDomain;
                 domain += part;
                 domain += ")*)";
@@ -198,7 +198,7 @@ namespace RALDEMEX.Ulysses.U5.Mailing
                 string routeAddr = "";
                 routeAddr += "< " + CFWS;
                 routeAddr += "(?: " + obsRoute + " )?";
-                routeAddr += obsDomain;
+                routeAddr += "(?'mailbox'" + obsDomain + ")";
                 routeAddr += ">";
                 string Specials = "\\000-\\010\\012-\\037";
                 string textChar = "[^()<>\\@,;:\\\".\\\\\\[\\]\\x80-\\xff" + Specials + "]";
@@ -216,8 +216,8 @@ namespace RALDEMEX.Ulysses.U5.Mailing
                 // comments.
                 string mailbox = "";
                 mailbox += CFWS;
-                mailbox += "(?'mailbox'";
-                mailbox += obsDomain;
+                mailbox += "(?:";
+                mailbox += "(?'mailbox'" + obsDomain + ")";
                 mailbox += "|";
                 mailbox = mailbox + phrase1 + " " + routeAddr;
                 mailbox += ")";
