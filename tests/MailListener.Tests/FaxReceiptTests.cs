@@ -33,14 +33,17 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 		}
 
 		[Fact]
-		public void ReceiptForMissingNoteGoesToAdministrator()
+		public void ReceiptForMissingNoteOrWithoutIdGoesToAdministrator()
 		{
-			string subject = Unique("Fax ") + " Re: ReceiptId:99999999";
+			string subject = Unique("Fax ") + " Re: ReceiptId:99999999", noId = Unique("Fax ") + " Re: delivered";
 			Drop("faxes", Mail("fax@example.com", "faxes@example.com", subject, "?"));
+			Drop("faxes", Mail("fax@example.com", "faxes@example.com", noId, "?"));
 
 			RunListener();
 
-			Assert.Equal("[Ulysses Forward] Fax receipt: " + subject, SentTo("admin@example.com").Last().Subject);
+			string[] forwarded = SentTo("admin@example.com").Select(m => m.Subject).ToArray();
+			Assert.Contains("[Ulysses Forward] Fax receipt: " + subject, forwarded);
+			Assert.Contains("[Ulysses Forward] Fax receipt: " + noId, forwarded);
 			Assert.Equal(0, Waiting("faxes"));
 		}
 	}

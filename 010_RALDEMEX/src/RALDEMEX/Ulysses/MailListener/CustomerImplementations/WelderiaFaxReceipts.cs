@@ -172,6 +172,10 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
                     ForwardToAdmin(msg);
                 }
             }
+            else
+            {
+                ForwardToAdmin(msg);
+            }
         }
 
         private void ForwardToAdmin(IMailMessage msg)
