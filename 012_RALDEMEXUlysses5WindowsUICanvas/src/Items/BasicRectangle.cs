@@ -221,8 +221,13 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
             // Text is drawn in the pen colour of the current state and the brush is unused.
             // FontSize is not scaled by the transformation, so zooming changes the layout
             // rectangle but not the glyph size.
-            Font f = new Font(FontName, FontSize);
-            graphics.DrawString(Text, f, new SolidBrush(p.Color), r);
+            using (Font f = new Font(FontName, FontSize))
+            using (Brush textBrush = new SolidBrush(p.Color))
+            {
+                graphics.DrawString(Text, f, textBrush, r);
+            }
+            b.Dispose();
+            p.Dispose();
         }
     }
 
@@ -259,6 +264,8 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
             {
                 graphics.DrawImage(Image, r);
             }
+            b.Dispose();
+            p.Dispose();
         }
     }
 
@@ -276,6 +283,8 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
             // Fills first, then outlines, so the border stays on top.
             graphics.FillEllipse(b, r);
             graphics.DrawEllipse(p, r);
+            b.Dispose();
+            p.Dispose();
         }
     }
 
@@ -297,6 +306,8 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
             // below 1 leave it unchanged.
             r.Inflate(new Size(-(int)p.Width, -(int)p.Width));
             graphics.DrawRectangle(p, r);
+            b.Dispose();
+            p.Dispose();
         }
     }
 }
