@@ -21,9 +21,9 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
         IList<ICanvasItem> m_items = new List<ICanvasItem>() ;
         PointF m_position = new PointF(0,0);
         /// <summary>
-        /// Size is the extent the group takes up in its parent. Paint and ParentToLocal scale
-        /// children by CanvasSize divided by Size, so a CanvasSize width of 200 over a Size width
-        /// of 100 gives 2.
+        /// Size is the extent the group takes up in its parent. ParentToLocal scales a parent
+        /// point by CanvasSize divided by Size, so a CanvasSize width of 200 over a Size width of
+        /// 100 gives 2; Paint and LocalToParent use the reverse ratio.
         /// </summary>
         SizeF m_size = new SizeF(100, 100);
         SizeF m_canvasSize;
@@ -95,7 +95,7 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
 
             Matrix matr = new Matrix();
             matr.Translate(-Position.X, -Position.Y);
-            matr.Scale(scalex, scaley);
+            matr.Scale(scalex, scaley, MatrixOrder.Append);
 
             PointF[] pts = { new PointF(coord.X, coord.Y) };
             matr.TransformPoints(pts);
@@ -116,8 +116,8 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
                 scaley = Size.Height / CanvasSize.Height;
 
             Matrix matr = new Matrix();
-            matr.Scale(scalex, scaley);
             matr.Translate(Position.X, Position.Y);
+            matr.Scale(scalex, scaley);
 
             PointF[] pts = { new PointF(coord.X, coord.Y) };
             matr.TransformPoints(pts);
@@ -128,33 +128,36 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas.Items
         public virtual void Paint(Canvas c, System.Drawing.Graphics graphics, Matrix transformation)
         {
             float scalex = 1;
-            if ((0.0f) != Size.Width)
-                scalex = CanvasSize.Width / Size.Width;
+            if ((0.0f) != CanvasSize.Width)
+                scalex = Size.Width / CanvasSize.Width;
 
             float scaley = 1;
-            if ((0.0f) != Size.Height)
-                scaley = CanvasSize.Height / Size.Height;
+            if ((0.0f) != CanvasSize.Height)
+                scaley = Size.Height / CanvasSize.Height;
 
             // Cloning leaves the caller's matrix untouched for its remaining items. The scale and
             // translation are prepended, so they act on child coordinates before the parent's
             // transformation.
             Matrix matr = transformation.Clone();
-            matr.Scale(scalex, scaley);
             matr.Translate(Position.X, Position.Y);
+            matr.Scale(scalex, scaley);
 
             // The clip is the group's BoundingBox mapped through the parent's matrix rather than
             // matr, because that box is in parent coordinates. The previous clip is restored so
             // later siblings are not confined to this group.
             Region oldRegion = graphics.Clip;
 
-            graphics.Clip = new Region(CanvasModel.TransformRectangle(BoundingBox,
-                                   transformation));
+            using (Region box = new Region(CanvasModel.TransformRectangle(BoundingBox,
+                                   transformation)))
+                graphics.IntersectClip(box);
 
             foreach (ICanvasItem item in Items)
             {
                 item.Paint(c, graphics, matr);
             }
             graphics.Clip = oldRegion;
+            oldRegion.Dispose();
+            matr.Dispose();
         }
         public bool Selected
         {
