@@ -65,7 +65,7 @@ namespace RALDEMEX.Ulysses5.Services.Design.Designer.Impl
                 transformation.TransformPoints(points);
                 Point sc = new Point((int)points[0].X, (int)points[0].Y);
                 Point ec = new Point((int)points[1].X, (int)points[1].Y);
-                graphics.DrawLine(new Pen(Color.Black), sc, ec);
+                graphics.DrawLine(Pens.Black, sc, ec);
             }
 
         }
