@@ -102,9 +102,10 @@ namespace RALDEMEX.Ulysses5.Crystal
         {
             // Selections is a chain of SearchMessage objects linked by Next; it may be null.
             SearchMessage criterionList = m_parameters.Selections;
+            bool firstPass = true;
             // The do-while runs at least once, so fixed prompts are still bound when there are no
             // selections. Each pass visits every prompt again and can add one more value per
-            // message. With two messages, a prompt named _now gets two timestamps.
+            // message; fixed prompts are bound only on the first pass.
             do
             {
                 foreach (ParameterField param in Crpe1.ParameterFieldInfo)
@@ -120,7 +121,7 @@ namespace RALDEMEX.Ulysses5.Crystal
                         {
                             param.CurrentValues.AddValue(criterionList.Values[param.PromptText.ToLower()]);
                         }
-                        else
+                        else if (firstPass)
                         {
                             BindFixedParam(param);
                         }
@@ -128,6 +129,7 @@ namespace RALDEMEX.Ulysses5.Crystal
                 }
                 // Advances to the next message; the loop ends after the last one.
                 criterionList = (null != criterionList) ? criterionList.Next : null;
+                firstPass = false;
             } while (null != criterionList);
 
         }
@@ -229,7 +231,21 @@ namespace RALDEMEX.Ulysses5.Crystal
         public static void RunReport(ReportParameters parameters)
         {
             CrystalViewer cv = new CrystalViewer(parameters);
-            cv.ShowReport();
+            try
+            {
+                cv.ShowReport();
+            }
+            catch
+            {
+                if (null != cv.m_doc)
+                {
+                    cv.Crpe1.ReportSource = null;
+                    cv.m_doc.Close();
+                    cv.m_doc.Dispose();
+                }
+                cv.Dispose();
+                throw;
+            }
         }
 
     }

@@ -175,6 +175,12 @@ namespace RALDEMEX.Ulysses5.Client.Tests
 				Assert.IsType<DateTime>(Values(viewer, "_now").Single());
 				Assert.IsType<DateTime>(Values(viewer, "_today").Single());
 			});
+			// two chained selections each add their value; the fixed prompts are bound once
+			OpenedViewer(() => Host.Com.RunReport(report, "customer=ACME\r\n<%-STRINGLIST SEPARATOR-%>\r\ncustomer=BETA"), viewer =>
+			{
+				Assert.Equal(new object[] { "ACME", "BETA" }, Values(viewer, "Customer"));
+				Assert.IsType<DateTime>(Values(viewer, "_now").Single());
+			});
 		}
 
 		[Fact]
