@@ -16,6 +16,7 @@ namespace RALDEMEX.Ulysses5.Services.Components
         /// </summary>
         private EventWaitHandle m_wait;
         private ITicker m_ticker;
+        private readonly object m_lock = new object();
 
         protected abstract void RunTick();
 
@@ -39,7 +40,7 @@ namespace RALDEMEX.Ulysses5.Services.Components
 
         public void Tick(ITicker sender)
         {
-            lock(m_ticker)
+            lock(m_lock)
             {
                 // Before the loop has created the event, the flag records the tick, so the first
                 // pass runs RunTick at once.
@@ -103,6 +104,14 @@ namespace RALDEMEX.Ulysses5.Services.Components
             catch(ThreadInterruptedException)
             {
                 Status = ServiceStatus.Stopped;
+            }
+            finally
+            {
+                lock(m_lock)
+                {
+                    if(null != m_wait) m_wait.Close();
+                    m_wait = null;
+                }
             }
         }
     }
