@@ -68,6 +68,7 @@ public class TransformationTests
 		Assert.Equal("ab3", new Add { FirstField = "s", SecondField = "i", DestinationField = "r" }.Transform(src, dst));
 		Assert.Equal(3.0, new Add { FirstField = "d", SecondField = "d", DestinationField = "r" }.Transform(src, dst));
 		Assert.Equal(3, new Add { FirstField = "none", SecondField = "i", DestinationField = "r" }.Transform(src, dst));
+		Assert.Equal("ab", new Add { FirstField = "s", DestinationField = "r" }.Transform(src, dst));
 		Assert.Throws<InvalidCastException>(() => new Add { FirstField = "i", SecondField = "d", DestinationField = "r" }.Transform(src, dst));
 	}
 

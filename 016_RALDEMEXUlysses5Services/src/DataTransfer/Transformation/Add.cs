@@ -65,7 +65,7 @@ will be attempted, otherwise, concatenation will take place. ")]
             // source value becomes the first operand, as when adding to a running total.
             if( string.IsNullOrEmpty(field1)) field1 = DestinationField;
             object data1 = source[field1];
-            object data2 = source[field2];
+            object data2 = string.IsNullOrEmpty(field2) ? null : source[field2];
             // The null checks run before any type test. When both values are null, null is written
             // and returned.
             if( null == data2 )
