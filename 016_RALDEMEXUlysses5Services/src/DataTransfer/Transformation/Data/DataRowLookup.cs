@@ -217,11 +217,11 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation.Data
 
         /// <summary>
         /// Loads the whole result set into a DataTable, and the reader is disposed after loading.
-        /// The command itself is not disposed here.
+        /// The command itself is disposed here as well.
         /// </summary>
         private DataTable GetRows(IDictionary source)
         {
-            DbCommand command = GetCommand(source);
+            using (DbCommand command = GetCommand(source))
             using (DbDataReader reader = command.ExecuteReader())
             {
                 DataTable data = new DataTable();
