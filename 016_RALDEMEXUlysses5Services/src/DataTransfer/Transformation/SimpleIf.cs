@@ -124,7 +124,8 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation
             // The comparison is ordinal and case-sensitive on the value's ToString: the int 5
             // matches "5", but "Yes" does not match "yes". A null value becomes a null string,
             // which matches only when TestedValue is also null, that is, when no value attribute
-            // was configured.
+            // was configured. With no property configured the test is false.
+            if (null == TestedProperty) return false;
             object testedValue = source[TestedProperty];
             string testedProperty = null;
             if (null != testedValue) testedProperty = testedValue.ToString();
