@@ -18,6 +18,11 @@ public class QueueTests
 		var puller = new SimpleSubscriber<int>();
 		puller.Queue = q;
 		puller.Started = true;
+		// a subscriber that leaves the queue from its handler does not stop the delivery to the others
+		var quitter = new SimpleSubscriber<int>();
+		quitter.OnMessageReceived += (s, e) => quitter.Started = false;
+		quitter.Queue = q;
+		quitter.Started = true;
 		Task<int> waiting = Task.Run(() => q.WaitNext(puller).Data);
 		Assert.False(waiting.Wait(100));
 		q.Publish(null, 1); q.Publish(null, 2); q.Publish(null, 3);

@@ -84,7 +84,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
                 m_lastMessage = m_lastMessage.Next;
                 m_logger.Debug("Message No "+ m_lastMessage.Index + " published");
                 List<IMessageSubscriber<V>> handled = new List<IMessageSubscriber<V>>();
-                foreach (IMessageSubscriber<V> subscriber in m_subscribers.Keys)
+                foreach (IMessageSubscriber<V> subscriber in m_subscribers.Keys.ToList())
                 {
                     // An interrupt is rethrown and leaves Publish at once, so later subscribers
                     // are not called, handled positions are not advanced and waiters are not
@@ -111,7 +111,8 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
                 // Processed subscribers jump to the new tail, so Next and WaitNext will not hand
                 // them this message again; the rest receive it when they next ask.
                 foreach (IMessageSubscriber<V> sub in handled)
-                    m_subscribers[sub] = m_lastMessage;
+                    if (m_subscribers.ContainsKey(sub))
+                        m_subscribers[sub] = m_lastMessage;
                 // Every waiter is woken, not just one; each then checks again under the lock
                 // inside WaitNext.
                 foreach (EventWaitHandle wait in m_waiters)
@@ -196,6 +197,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl.Generics
                 // Waits outside the lock so Publish can acquire it; after waking, the loop checks
                 // again and registers a fresh handle if still empty.
                 handle.WaitOne();
+                handle.Close();
             }
         }
 
