@@ -52,6 +52,9 @@ public class QueueTests
 		q.Subscribe(pusher);
 		var puller = new SimpleSubscriber();
 		q.Subscribe(puller);
+		var quitter = new SimpleSubscriber();
+		quitter.OnMessageReceived += (s, e) => q.Unsubscribe(quitter);
+		q.Subscribe(quitter);
 		Task<object> waiting = Task.Run(() => q.WaitNext(puller).Data);
 		Assert.False(waiting.Wait(100));
 		q.Publish(null, "a"); q.Publish(null, "b"); q.Publish(null, "c");

@@ -46,7 +46,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl
 			lock (m_subscribers) {
 				var imsg = CreateMessage (message, publisher);
 				m_messages.AddLast (imsg);
-				foreach (IMessageSubscriber iis in m_subscribers.Keys) {
+				foreach (IMessageSubscriber iis in new List<IMessageSubscriber> (m_subscribers.Keys)) {
 					// Subscribers are called synchronously while the lock is held, so each handler
 					// runs before Publish returns, and calls from other threads wait for it.
 					MessageReceivedEvent evHandler = iis.MessageReceived;
@@ -111,6 +111,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl
 					m_waiters.Add (hdl);
 				}
 				hdl.WaitOne ();
+				hdl.Close ();
 			}
 		}
 		public void GetStats (QueueStatsObject data)
