@@ -45,16 +45,16 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
             {
                 foreach (ITickable tickable in m_tickables)
                 {
-                    // Exceptions from Stop are swallowed so one failing component does not keep
-                    // the others from stopping. The Tick that follows is outside the try and can
-                    // still throw.
+                    // Exceptions from Stop are logged and not rethrown, so one failing component
+                    // does not keep the others from stopping. The Tick that follows is outside the
+                    // try and can still throw.
                     try
                     {
                         if (tickable is IServiceComponent)
                             (tickable as IServiceComponent).Stop();
 
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { m_logger.Error(m_owner.Name + " - Stop failed:" + (tickable as IServiceComponent).Name, ex); }
                     tickable.Tick(m_owner);
                 }
             }
