@@ -122,7 +122,8 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl.OpenMail
                 fa.ContentType = att.ContentType;
                 // Every attachment goes out Base64-encoded, whatever its content type.
                 fa.Encoding = EncodingType.BASE64;
-                fa.FileName = att.Name;
+                if (att.Name != null)
+                    fa.FileName = att.Name;
                 em.AddMixedAttachment(fa);
             }
 
