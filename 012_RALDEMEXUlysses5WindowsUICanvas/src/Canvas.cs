@@ -225,14 +225,17 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas
 
         protected override void OnPaint( PaintEventArgs e ) 
         {
-            Graphics gr = this.CreateGraphics();
-
-            gr.Transform = new Matrix();
-            gr.Clip = new Region(e.ClipRectangle);
-
-            foreach (ICanvasItem item in Model.Items)
+            using (Graphics gr = this.CreateGraphics())
+            using (Matrix identity = new Matrix())
+            using (Region clip = new Region(e.ClipRectangle))
             {
-                item.Paint(this, gr, m_trans);
+                gr.Transform = identity;
+                gr.Clip = clip;
+
+                foreach (ICanvasItem item in Model.Items)
+                {
+                    item.Paint(this, gr, m_trans);
+                }
             }
         }
 
