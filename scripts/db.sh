@@ -2,7 +2,7 @@
 # Starts the local Firebird 3 server and creates a fresh database from scripts/servers.env (installs nothing):
 #   server: fbguard as user firebird on $HOST:$FB_PORT, if not listening (SYSDBA password from the Debian install);
 #   user $DB_USER/$DB_PASSWORD; $DB_FILE deleted and created again, owned by $DB_USER, from 006's schema.sql
-#   the rows that 010's App.config names (010_RALDEMEX/listener-data.sql) and the examples' rows (*-data.sql).
+#   the rows that 010's App.config names (MailListener/listener-data.sql) and the examples' rows (*-data.sql).
 set -euo pipefail
 cd "$(dirname "$0")"
 . ./servers.env
@@ -25,8 +25,8 @@ DROP DATABASE;
 SQL
 isql-fb -q -b -user "$DB_USER" -password "$DB_PASSWORD" <<SQL
 CREATE DATABASE '$db' DEFAULT CHARACTER SET UTF8;
-INPUT ../006_RALDEMEXUlysses5DataModel/schema.sql;
-INPUT ../010_RALDEMEX/listener-data.sql;
+INPUT ../RALDEMEX.Ulysses5.DataModel/schema.sql;
+INPUT ../MailListener/listener-data.sql;
 INPUT ../CoreExample/core-data.sql;
 INPUT ../UtilsExample/utils-data.sql;
 INPUT ../ServicesHost/examples/data-data.sql;
