@@ -30,4 +30,11 @@ namespace RALDEMEX.Ulysses5.Services.Queuing
         /// </summary>
         void GetStats(QueueStatsObject data);
     }
+
+    /// <summary>
+    /// Marks a component that publishes messages; queues record it as the message's Publisher.
+    /// </summary>
+    public interface IMessagePublisher
+    {
+    }
 }
