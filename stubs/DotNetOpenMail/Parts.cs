@@ -9,12 +9,11 @@ using System.IO;
 namespace DotNetOpenMail.Encoding
 {
 	/// <summary>
-	/// Transfer encoding of an attachment; callers spell it both ways, with the same meaning.
+	/// Transfer encoding of an attachment.
 	/// </summary>
 	public enum EncodingType
 	{
-		Base64,
-		BASE64 = Base64
+		Base64
 	}
 }
 

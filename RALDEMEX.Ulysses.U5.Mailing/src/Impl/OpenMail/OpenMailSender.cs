@@ -121,7 +121,7 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl.OpenMail
                 }
                 fa.ContentType = att.ContentType;
                 // Every attachment goes out Base64-encoded, whatever its content type.
-                fa.Encoding = EncodingType.BASE64;
+                fa.Encoding = EncodingType.Base64;
                 if (att.Name != null)
                     fa.FileName = att.Name;
                 em.AddMixedAttachment(fa);
@@ -184,7 +184,7 @@ namespace RALDEMEX.Ulysses.U5.Mailing.Impl.OpenMail
                 {
                     FileAttachment fa = new FileAttachment(new System.IO.FileInfo(path));
                     fa.FileName = System.IO.Path.GetFileName(path);
-                    fa.Encoding = EncodingType.BASE64;
+                    fa.Encoding = EncodingType.Base64;
                     em.AddMixedAttachment(fa);
                 }
             }

@@ -126,7 +126,7 @@ namespace RALDEMEX.Ulysses5.Client.Core.Mailing {
 
                 if( null != fa) {
                     fa.ContentType = mp.ContentType;
-                    fa.Encoding = DotNetOpenMail.Encoding.EncodingType.BASE64;
+                    fa.Encoding = DotNetOpenMail.Encoding.EncodingType.Base64;
                     // This replaces the FileName set above, so the attachment name is always
                     // mp.Name, even for parts read from disk.
                     fa.FileName = mp.Name;
