@@ -110,16 +110,16 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer
 				PropertyInfo[] pis = typeof (T).GetProperties ();
 				foreach (PropertyInfo pi in pis) {
 					try {
-						object owner = pi.GetValue (value, null);
-						if (null != owner) {
-							if (owner.GetType ().IsValueType) {
-								rval [pi.Name] = owner;
+						object propertyValue = pi.GetValue (value, null);
+						if (null != propertyValue) {
+							if (propertyValue.GetType ().IsValueType) {
+								rval [pi.Name] = propertyValue;
 							}
-							else if (owner is string) {
-								rval [pi.Name] = owner;
+							else if (propertyValue is string) {
+								rval [pi.Name] = propertyValue;
 							}
 							else if (depth > 1) {
-								rval [pi.Name] = base.ToDictionary (owner, depth - 1);
+								rval [pi.Name] = base.ToDictionary (propertyValue, depth - 1);
 							}
 						}
 					}

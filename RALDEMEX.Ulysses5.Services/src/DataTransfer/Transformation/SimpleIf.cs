@@ -126,10 +126,10 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation
             // which matches only when TestedValue is also null, that is, when no value attribute
             // was configured. With no property configured the test is false.
             if (null == TestedProperty) return false;
-            object testedValue = source[TestedProperty];
-            string testedProperty = null;
-            if (null != testedValue) testedProperty = testedValue.ToString();
-            return (string.Equals(testedProperty, TestedValue));
+            object propertyValue = source[TestedProperty];
+            string propertyText = null;
+            if (null != propertyValue) propertyText = propertyValue.ToString();
+            return (string.Equals(propertyText, TestedValue));
         }
     }
 }

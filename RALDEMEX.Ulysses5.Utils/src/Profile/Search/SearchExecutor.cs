@@ -29,17 +29,17 @@ namespace RALDEMEX.Ulysses5.Utils.Profile.Search
 			StringBuilder sql = new StringBuilder();
 			sql.AppendLine( m_search.Statement );
 
-			bool firstFilter = false;
+			bool whereWritten = false;
 
 			string orderBy = m_search.OrderBy;
 			foreach( KeyValuePair< int, int> filterSource in activeFilters )
 			{
-				if (firstFilter)
+				if (whereWritten)
 					sql.Append( "and (" );
 				else
 				{
 					sql.Append( "where (" );
-					firstFilter = true;
+					whereWritten = true;
 				}
 
 				ISearchFilter filter = m_search.FilterGroups[filterSource.Key][filterSource.Value];

@@ -115,27 +115,27 @@ namespace RALDEMEX.Ulysses5.Services.DataTransfer.Transformation.Data
 
         protected virtual IDictionary GetLookupData(IDictionary source)
         {
-            DataTable first = GetRows(source);
+            DataTable table = GetRows(source);
 
-            EasyDictionary destination = new EasyDictionary();
+            EasyDictionary lookupData = new EasyDictionary();
 
-            // With no rows, an empty dictionary is returned and the mappings run against no data.
-            if (first.Rows.Count > 0)
+            // With no table, an empty dictionary is returned and the mappings run against no data.
+            if (table.Rows.Count > 0)
             {
-                DataRow first2 = first.Rows[0];
-                foreach (DataColumn column in first.Columns)
+                DataRow firstRow = table.Rows[0];
+                foreach (DataColumn column in table.Columns)
                 {
                     // Spaces become underscores and the name is upper-cased, so a column "Order
                     // Id" becomes the key "ORDER_ID".
                     string name = column.ColumnName.Replace(' ', '_').ToUpper();
 
-                    object value = first2[column];
+                    object value = firstRow[column];
                     if (null != value)
-                        destination[name] = value;
+                        lookupData[name] = value;
                 }
             }
 
-            return destination;
+            return lookupData;
         }
 
         public DataRowLookup()
