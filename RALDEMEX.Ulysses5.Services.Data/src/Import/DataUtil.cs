@@ -89,9 +89,9 @@ namespace RALDEMEX.Ulysses5.Services.Data.Import
                     throw new NotSupportedException("Please specify either a connection string name, or a full provider+connectionString");
                 // The name must exist in the connectionStrings section of the application
                 // configuration.
-                ConnectionStringSettings settingz = ConfigurationManager.ConnectionStrings[connectionStringName];
-                m_connectionString = settingz.ConnectionString;
-                m_provider = settingz.ProviderName;
+                ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings[connectionStringName];
+                m_connectionString = settings.ConnectionString;
+                m_provider = settings.ProviderName;
             }
             else
             {

@@ -126,25 +126,25 @@ namespace RALDEMEX.Ulysses5.Services.Data.Import
         {
             try
             {
-                DataTable resultz = GetRows();
-                if (null == resultz)
+                DataTable table = GetRows();
+                if (null == table)
                 {
                     m_logger.Info("Fetched no row");
                     return;
                 }
-                m_logger.Info("Fetched " + resultz.Rows.Count.ToString() + " Rows");
+                m_logger.Info("Fetched " + table.Rows.Count.ToString() + " Rows");
                 // work out the column names
-                string[] colNames = new string[resultz.Columns.Count];
-                for (int i = 0; i < resultz.Columns.Count; i++)
+                string[] colNames = new string[table.Columns.Count];
+                for (int i = 0; i < table.Columns.Count; i++)
                 {
-                    DataColumn col = resultz.Columns[i];
+                    DataColumn col = table.Columns[i];
                     if (NormaliseColumns)
                         colNames[i] = col.ColumnName.Replace(' ', '_');
                     else
                         colNames[i] = col.ColumnName;
                 }
                 // publish rows into queue
-                foreach (DataRow row in resultz.Rows)
+                foreach (DataRow row in table.Rows)
                 {
                     EasyDictionary cols = new EasyDictionary();
                     // Values are taken by column position, so colNames[i] names row[i].

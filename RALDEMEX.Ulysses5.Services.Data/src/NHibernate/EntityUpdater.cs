@@ -38,7 +38,7 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
         private bool m_doUpdates;
         /// <summary>
         /// Message keys used as equality criteria when looking for an existing object, in the order
-        /// CheckUpdates builds its criteria arrays.
+        /// FindExistingEntity builds its criteria arrays.
         /// </summary>
         private IList<string> m_updateKeys;
         
@@ -46,7 +46,7 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
         
         /// <summary>
         /// The last message taken from the queue; WaitForNextIteration writes it, and RunIteration,
-        /// AssignValues and CheckUpdates read it.
+        /// AssignValues and FindExistingEntity read it.
         /// </summary>
         private IMessage<IDictionary<string,object>> m_currentMessage;
 
@@ -129,12 +129,12 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
             {
                 // Appends a comma after each key, e.g. keys Code and Name give "Code,Name,"; no
                 // keys give an empty string.
-                StringBuilder ops = new StringBuilder();
+                StringBuilder keyList = new StringBuilder();
                 foreach(string prop in UpdateKeys)
                 {
-                    ops.Append(prop).Append(",");
+                    keyList.Append(prop).Append(",");
                 }
-                return ops.ToString();
+                return keyList.ToString();
             }
             set
             {
@@ -146,8 +146,8 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
                 {
                     // Entries that are blank after trimming are dropped, and the others are added
                     // trimmed, e.g. "Code, Name" adds "Code" and "Name".
-                    string[] propz = value.Split(',');
-                    foreach(string prop in propz)
+                    string[] keys = value.Split(',');
+                    foreach(string prop in keys)
                     {
                         if(!String.IsNullOrEmpty(prop.Trim()))
                             UpdateKeys.Add(prop.Trim());
@@ -168,7 +168,7 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
                 // With DoUpdates false no lookup is made, so with DoInserts true every message
                 // creates a new object.
                 if (DoUpdates)
-                    existing = CheckUpdates(session);
+                    existing = FindExistingEntity(session);
                 // A new object is created only when no match was found. If both flags are false,
                 // or only DoUpdates is set and nothing matches, existing stays null and the
                 // message is skipped.
@@ -276,7 +276,7 @@ namespace RALDEMEX.Ulysses5.Services.Data.NHibernate
         /// {Code: "A1", Name: "X"} give props [Code, Name], ops [=, =] and vals ["A1", "X"].
         /// Returns the first object found, or null when none match.
         /// </summary>
-        private object CheckUpdates(ISession session)
+        private object FindExistingEntity(ISession session)
         {
             // setup params
             String[] ops = new String[UpdateKeys.Count];

@@ -76,28 +76,28 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
 
             while (true)
             {
-                DateTime nowish = DateTime.Now;
-                int minute = nowish.Minute;
+                DateTime now = DateTime.Now;
+                int minute = now.Minute;
 
                 if (!minute.Equals(m_lastMinute))
                 {
 
-                    for (int i = m_lastMinute == 59 ?0: m_lastMinute + 1; i <= nowish.Minute; i++)
+                    for (int i = m_lastMinute == 59 ?0: m_lastMinute + 1; i <= now.Minute; i++)
                     {
                         // The current month, day of month, weekday and hour, and minute i, must all
                         // be allowed.
-                        if (Contains(m_months, nowish.Month) &&
-                               Contains(m_monthDays, getMonthDay(nowish)) &&
-                               Contains(m_weekDays,getWeekDay( nowish)) &&
-                                Contains(m_hours, nowish.Hour) &&
+                        if (Contains(m_months, now.Month) &&
+                               Contains(m_monthDays, getMonthDay(now)) &&
+                               Contains(m_weekDays,getWeekDay( now)) &&
+                                Contains(m_hours, now.Hour) &&
                                Contains(m_minutes, i))
                         {
-                            m_lastMinute = nowish.Minute;
+                            m_lastMinute = now.Minute;
                             return;
 
                         }
                     }
-                    m_lastMinute = nowish.Minute;
+                    m_lastMinute = now.Minute;
                 }
                 Thread.Sleep(60);
             }
