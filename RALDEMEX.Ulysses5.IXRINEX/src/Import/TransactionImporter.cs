@@ -360,7 +360,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
                                         // zeroed with a negative extra cost. The flush sends that
                                         // cost to the other database before its transaction is
                                         // committed at the end of ImportRecord.
-                                        EnsureNullValue(previousItem, pastRetriever, otherSession);
+                                        ZeroNetBookValue(previousItem, pastRetriever, otherSession);
                                         otherSession.Flush();
                                         justCreated = true;
                                     }
@@ -395,14 +395,14 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
                     } else {
                         // int.Parse throws on a missing or non-numeric Quantity, which fails the
                         // whole row; a zero or negative count is treated as one item.
-                        int quat = int.Parse(data["Quantity"].ToString());
-                        if (quat <= 0)
-                            quat = 1;
+                        int quantity = int.Parse(data["Quantity"].ToString());
+                        if (quantity <= 0)
+                            quantity = 1;
                         // The row's ItemValue is split evenly across the items: 1000 over 4 gives
                         // 250 each. Decimal division keeps the fraction, so 100 over 3 gives
                         // 33.33… each.
-                        decimal newItemValue = DicoToDecimal(data, "ItemValue") / quat;
-                        for (int i = 0; i < quat; i++) {
+                        decimal newItemValue = DicoToDecimal(data, "ItemValue") / quantity;
+                        for (int i = 0; i < quantity; i++) {
                             ServiceItem serviceItem = CreateServiceItem(data, dealer, rep, salesTeam, region, customer, sparePart, newItemValue);
                             // Each item starts with 60 periods and is saved before its opening
                             // history is written, so the history gets its ServiceItemsId.
@@ -440,23 +440,23 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
         }
 
         /// <summary>
-        /// Ensures that a service item has correct null value checks at it's change dates.
+        /// Offsets a positive net book value of a service item with an extra cost, so it becomes zero.
         /// </summary>
         /// <param name="si">The service item.</param>
         /// <param name="retriever">The retriever.</param>
         /// <param name="session">Where to create the cost.</param>
-        private void EnsureNullValue(ServiceItem si, IEntityRetriever retriever, ISession session) {
+        private void ZeroNetBookValue(ServiceItem si, IEntityRetriever retriever, ISession session) {
             // Check for discrepancy in item cost
-            decimal itemValue = GetTotalExtraCosts(si, retriever);
+            decimal extraCosts = GetTotalExtraCosts(si, retriever);
             // The net book value in the given database is extra costs plus ItemValue minus all
             // depreciation. A positive value is offset by an equal negative extra cost of the
             // zeroize cost type. Example: ItemValue 1000, extra costs 100 and depreciation 300
             // give 800, so a cost of -800 is created; a zero or negative value is left as it is.
             // A null ItemValue counts as zero.
             decimal depreciatedValue = GetTotalDepreciation(si, retriever);
-            decimal discrepancy = itemValue + ((si.ItemValue != (NullableDecimal)DBNull.Value) ? si.ItemValue.Value : 0.0M) - depreciatedValue;
-            if (discrepancy > 0) {
-                CreateExtraCost(si, -discrepancy, session, ZeroizeNBVCostTypeId, "Item transferred away - Zero NBV");
+            decimal netBookValue = extraCosts + ((si.ItemValue != (NullableDecimal)DBNull.Value) ? si.ItemValue.Value : 0.0M) - depreciatedValue;
+            if (netBookValue > 0) {
+                CreateExtraCost(si, -netBookValue, session, ZeroizeNBVCostTypeId, "Item transferred away - Zero NBV");
             }
         }
         /// <summary>
@@ -530,15 +530,15 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
         /// <param name="newItemCost">The new item cost.</param>
         private void SetItemValue(ServiceItem si, decimal newItemCost) {
             // Check for discrepancy in item cost
-            decimal itemValue = GetTotalExtraCosts(si, m_retriever);
+            decimal extraCosts = GetTotalExtraCosts(si, m_retriever);
             // The current net book value is extra costs plus ItemValue minus depreciation, and the
             // extra cost created is the difference to the new value, so the book value afterwards
             // equals newItemCost. Example: ItemValue 1000, no extras and depreciation 400 give
             // 600; a new cost of 750 adds an extra cost of 150, and 500 adds -100. This reads and
             // writes this database through m_retriever and m_session.
             decimal depreciatedValue = GetTotalDepreciation(si, m_retriever);
-            decimal discrepancy = itemValue + ((si.ItemValue != (NullableDecimal)DBNull.Value) ? si.ItemValue.Value : 0.0M) - depreciatedValue;
-            decimal delta = newItemCost - discrepancy;
+            decimal netBookValue = extraCosts + ((si.ItemValue != (NullableDecimal)DBNull.Value) ? si.ItemValue.Value : 0.0M) - depreciatedValue;
+            decimal delta = newItemCost - netBookValue;
             CreateExtraCost(si, delta, m_session, AdjustNBVCostTypeId, "Item transferred here - Reconcile NBV");
         }
 
