@@ -109,8 +109,8 @@ namespace RALDEMEX.Ulysses.U5.Mailing
                 string domain = m.Groups["domain"].ToString();
                 string localPart = m.Groups["localpart"].ToString();
                 string mailbox = m.Groups["mailbox"].ToString();
-                string fieldName = m.Groups["quotedstr"].ToString();
-                return new MailAddress(fieldName, mailbox);
+                string displayName = m.Groups["quotedstr"].ToString();
+                return new MailAddress(displayName, mailbox);
             }
 
 

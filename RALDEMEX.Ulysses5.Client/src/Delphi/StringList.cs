@@ -268,7 +268,7 @@ namespace RALDEMEX.Ulysses5.Client.Delphi
                 SearchMessage nextSearchMsg = curSearchMsg;
 
                 String[] msgArr = s.Split(new String[] {"<%-STRINGLIST SEPARATOR-%>\r\n"}, StringSplitOptions.None);
-                foreach (String tmpArr in msgArr)
+                foreach (String segment in msgArr)
                 {
                     if (null == nextSearchMsg)
                     {
@@ -276,7 +276,7 @@ namespace RALDEMEX.Ulysses5.Client.Delphi
                         curSearchMsg.Next = nextSearchMsg;
                         curSearchMsg = curSearchMsg.Next;
                     }
-                    nextSearchMsg.Text = tmpArr;
+                    nextSearchMsg.Text = segment;
 
                     nextSearchMsg = null;
                 }

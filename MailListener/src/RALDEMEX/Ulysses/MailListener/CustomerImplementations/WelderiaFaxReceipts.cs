@@ -101,13 +101,13 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
 
         private void CreateReceipt(string subject, IMailMessage msg, bool success)
         {
-            int noteId = subject.IndexOf("ReceiptId:");
+            int markerIndex = subject.IndexOf("ReceiptId:");
 
             int userId = 0; 
 
-            if (noteId >= 0)
+            if (markerIndex >= 0)
             {
-                string idText = subject.Substring(noteId + 10, subject.Length - noteId - 10);
+                string idText = subject.Substring(markerIndex + 10, subject.Length - markerIndex - 10);
                 int id = int.Parse(idText);
 
                 if (id > 0)
@@ -120,28 +120,28 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
                         throw new Exception("Error fetching note No:" + id);
                     }
 
-                    RALDEMEX.Ulysses5.DataModel.Note successMessage = new RALDEMEX.Ulysses5.DataModel.Note();
-                    successMessage.ShortDescription = msg.Subject.Substring(0, Math.Min(msg.Subject.Length, 120));
-                    successMessage.NoteContent = msg.TextBody;
-                    successMessage.CreatedBy = "Receipt Processor";
-                    successMessage.AmendedBy = "Receipt Processor";
-                    successMessage.CreatedDatetime = DateTime.Now;
-                    successMessage.AmendedDatetime = DateTime.Now;
+                    RALDEMEX.Ulysses5.DataModel.Note receiptNote = new RALDEMEX.Ulysses5.DataModel.Note();
+                    receiptNote.ShortDescription = msg.Subject.Substring(0, Math.Min(msg.Subject.Length, 120));
+                    receiptNote.NoteContent = msg.TextBody;
+                    receiptNote.CreatedBy = "Receipt Processor";
+                    receiptNote.AmendedBy = "Receipt Processor";
+                    receiptNote.CreatedDatetime = DateTime.Now;
+                    receiptNote.AmendedDatetime = DateTime.Now;
 
                     if (success)
-                        successMessage.NotesTypeId = m_successNotesTypeId;
+                        receiptNote.NotesTypeId = m_successNotesTypeId;
                     else
-                        successMessage.NotesTypeId = m_failureNotesTypeId;
+                        receiptNote.NotesTypeId = m_failureNotesTypeId;
 
                     // link it to the existing note info
-                    successMessage.Screen = "WORK_ORDER";
-                    successMessage.WorkOrderId = n.WorkOrderId;
-                    successMessage.SupportRequestId = n.SupportRequestId;
-                    successMessage.UsernameId = n.UsernameId;
+                    receiptNote.Screen = "WORK_ORDER";
+                    receiptNote.WorkOrderId = n.WorkOrderId;
+                    receiptNote.SupportRequestId = n.SupportRequestId;
+                    receiptNote.UsernameId = n.UsernameId;
                     if (n.UsernameId.HasValue)
                         userId = n.UsernameId.Value;
                     // save the new note
-                    global::Ulysses.SessionMgmt.SessionContext.Session.SaveOrUpdate(successMessage);
+                    global::Ulysses.SessionMgmt.SessionContext.Session.SaveOrUpdate(receiptNote);
                 }
 
                 string emailAddress = null;
