@@ -305,18 +305,18 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas
 		public void ScrollHorizontal(float h_s)
 		{
 			pictureRect = Model.BoundingBox;
-			float d = m_trans.OffsetX;
-			float y = (float)(pictureRect.Width * h_s / 100 * m_scale) + d;
-			m_trans.Translate(-y, 0, MatrixOrder.Append);
+			float current = m_trans.OffsetX;
+			float offset = (float)(pictureRect.Width * h_s / 100 * m_scale) + current;
+			m_trans.Translate(-offset, 0, MatrixOrder.Append);
 			Invalidate();
 		}
 
 		public void ScrollVertical(float v_s)
 		{
 			pictureRect = Model.BoundingBox;
-			float d = m_trans.OffsetY;
-			float y = (float)(pictureRect.Height * v_s / 100 * m_scale) + d;
-			m_trans.Translate(0, -y, MatrixOrder.Append);
+			float current = m_trans.OffsetY;
+			float offset = (float)(pictureRect.Height * v_s / 100 * m_scale) + current;
+			m_trans.Translate(0, -offset, MatrixOrder.Append);
 			Invalidate();
 		}
 

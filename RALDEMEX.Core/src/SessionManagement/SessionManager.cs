@@ -183,25 +183,25 @@ namespace RALDEMEX.Core.SessionManagement
 				// Reading the current session object creates the implicit root scope when no scope
 				// is active, which requires a default factory registration.
 				SessionObject so = CurrentSessionObject;
-				SessionFactoryRegistration sessionFactory = so.SessionFactoryRegistration;
+				SessionFactoryRegistration registration = so.SessionFactoryRegistration;
 
 
 				// The configuration is looked up in the container under the factory ID plus
 				// ".cfg". For example, registrations made by the constructors use
 				// "nhibernate.factory", giving "nhibernate.factory.cfg", and an empty ID falls
 				// back to "nhibernate.sessionfactory.cfg".
-				string nhSessionFactory = sessionFactory.FactoryId;
+				string factoryId = registration.FactoryId;
 
-				if ( string.IsNullOrEmpty( nhSessionFactory ) )
+				if ( string.IsNullOrEmpty( factoryId ) )
 				{
-					nhSessionFactory = "nhibernate.sessionfactory";
+					factoryId = "nhibernate.sessionfactory";
 				}
-				Configuration nhConfig = Context.Container.Resolve<object>( nhSessionFactory + ".cfg" ) as Configuration;
+				Configuration nhConfig = Context.Container.Resolve<object>( factoryId + ".cfg" ) as Configuration;
 
 				// The as cast yields null when the resolved component is not a Configuration,
 				// which is reported as a RaldemexException.
 				if ( null == nhConfig )
-					throw new Core.RaldemexException( "Attempt to access an undefined NHibernate configuration, for session factory " + nhSessionFactory + "!" );
+					throw new Core.RaldemexException( "Attempt to access an undefined NHibernate configuration, for session factory " + factoryId + "!" );
 
 				return nhConfig;
 			}
@@ -346,11 +346,11 @@ namespace RALDEMEX.Core.SessionManagement
 			// With no active scope the call does nothing.
 			if ( ActiveScopes.Count > 0 )
 			{
-				SessionManagerScopeData sf = ActiveScopes.Pop();
+				SessionManagerScopeData scopeData = ActiveScopes.Pop();
 
 				// The popped scope must be the one being disposed, so disposing a scope while an
 				// inner scope is still open ends in this RaldemexException.
-				if ( !Object.ReferenceEquals( sf, sm.ScopeData ) )
+				if ( !Object.ReferenceEquals( scopeData, sm.ScopeData ) )
 				{
 					throw new Core.RaldemexException( "Trying to dispose session scope with nested scopes" );
 				}
@@ -359,24 +359,24 @@ namespace RALDEMEX.Core.SessionManagement
 				// no longer returns it, then closes and disposes the session. A sharing scope only
 				// flushes an open session, writing pending changes while the session stays
 				// available to the outer scope.
-				if ( sf.OwnsSession )
+				if ( scopeData.OwnsSession )
 				{
-					UnregisterSession( sf.SessionObject );
+					UnregisterSession( scopeData.SessionObject );
 
-					if ( null != sf.SessionObject.CurrentSession )
+					if ( null != scopeData.SessionObject.CurrentSession )
 					{
-						if ( sf.SessionObject.CurrentSession.IsOpen )
+						if ( scopeData.SessionObject.CurrentSession.IsOpen )
 						{
-							sf.SessionObject.CurrentSession.Close();
+							scopeData.SessionObject.CurrentSession.Close();
 						}
 
-						sf.SessionObject.CurrentSession.Dispose();
-						sf.SessionObject = null;
+						scopeData.SessionObject.CurrentSession.Dispose();
+						scopeData.SessionObject = null;
 					}
 				}
 				else
-					if ( sf.SessionObject.CurrentSession != null && sf.SessionObject.CurrentSession.IsOpen )
-						sf.SessionObject.CurrentSession.Flush();
+					if ( scopeData.SessionObject.CurrentSession != null && scopeData.SessionObject.CurrentSession.IsOpen )
+						scopeData.SessionObject.CurrentSession.Flush();
 			}
 		}
 
