@@ -64,7 +64,7 @@ namespace RALDEMEX.Core
 			componentIds = new List<string>();
 			foreach (IHandler handler in container.Kernel.GetHandlers(typeof(T)))
 			{
-				components.Add((T)container.Resolve<T>(handler.ComponentModel.Name));
+				components.Add(container.Resolve<T>(handler.ComponentModel.Name));
 				componentIds.Add(handler.ComponentModel.Name);
 			}
 		}
@@ -76,7 +76,7 @@ namespace RALDEMEX.Core
 		{
 			components = new Dictionary<string, T>();
 			foreach (IHandler handler in container.Kernel.GetHandlers(typeof(T)))
-				components.Add(handler.ComponentModel.Name, (T)container.Resolve<T>(handler.ComponentModel.Name));
+				components.Add(handler.ComponentModel.Name, container.Resolve<T>(handler.ComponentModel.Name));
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace RALDEMEX.Core
 		public static IEnumerable<T> EnumerateAll<T>(IWindsorContainer container)
 		{
 			foreach (IHandler handler in container.Kernel.GetHandlers(typeof(T)))
-				yield return (T) container.Resolve<T>(handler.ComponentModel.Name);
+				yield return container.Resolve<T>(handler.ComponentModel.Name);
 		}
 	}
 }

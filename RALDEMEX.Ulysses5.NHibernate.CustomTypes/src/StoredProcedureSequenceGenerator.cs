@@ -60,7 +60,7 @@ namespace RALDEMEX.Ulysses5.NHibernate.CustomTypes
 		{
 		    // An explicit name wins even when target_table is also given.
 		    if (parms.ContainsKey(StoredProcedureParamName))
-                m_storedProcName = (string)parms[StoredProcedureParamName];
+                m_storedProcName = parms[StoredProcedureParamName];
             else
             {
                 // If they didn't specify a SP name via "stored_procedure",

@@ -306,7 +306,7 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas
 		{
 			pictureRect = Model.BoundingBox;
 			float current = m_trans.OffsetX;
-			float offset = (float)(pictureRect.Width * h_s / 100 * m_scale) + current;
+			float offset = pictureRect.Width * h_s / 100 * m_scale + current;
 			m_trans.Translate(-offset, 0, MatrixOrder.Append);
 			Invalidate();
 		}
@@ -315,7 +315,7 @@ namespace RALDEMEX.Ulysses5.Windows.UI.Canvas
 		{
 			pictureRect = Model.BoundingBox;
 			float current = m_trans.OffsetY;
-			float offset = (float)(pictureRect.Height * v_s / 100 * m_scale) + current;
+			float offset = pictureRect.Height * v_s / 100 * m_scale + current;
 			m_trans.Translate(0, -offset, MatrixOrder.Append);
 			Invalidate();
 		}

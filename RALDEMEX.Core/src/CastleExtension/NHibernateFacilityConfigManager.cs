@@ -267,7 +267,7 @@ namespace RALDEMEX.Core.CastleExtension
 			if (null == factoryNode)
 				throw new ArgumentException(string.Format("Could not find a definition for a NHibernate session factory with id='{0}'", factoryId));
 			alias = factoryNode.Attributes["alias"] != null ? factoryNode.Attributes["alias"].Value : "";
-			interceptorTypeName = factoryNode.Attributes["interceptor"] != null ? interceptorTypeName = factoryNode.Attributes["interceptor"].Value : null;
+			interceptorTypeName = factoryNode.Attributes["interceptor"] != null ? factoryNode.Attributes["interceptor"].Value : null;
 			settings = new Dictionary<string, string>();
 			assemblies = new string[] {};
 
