@@ -68,8 +68,7 @@ namespace RALDEMEX.Ulysses.U5.Mailing
             {
                 Regex addr_parser = new Regex(regex);
                 Match m = addr_parser.Match(email);
-                MailAddress ma = new MailAddress(m.Groups["fullname"].Value, m.Groups["address"].Value);
-                return ma;
+                return new MailAddress(m.Groups["fullname"].Value, m.Groups["address"].Value);
             }
         }
         /// <summary>
@@ -105,9 +104,6 @@ namespace RALDEMEX.Ulysses.U5.Mailing
                 InitRegex();
                 Match m = m_regex.Match(email);
 
-                bool match = m.Success;
-                string domain = m.Groups["domain"].ToString();
-                string localPart = m.Groups["localpart"].ToString();
                 string mailbox = m.Groups["mailbox"].ToString();
                 string displayName = m.Groups["quotedstr"].ToString();
                 return new MailAddress(displayName, mailbox);

@@ -946,9 +946,7 @@ namespace RALDEMEX.Ulysses5.IXRINEX.Import {
                 dh.FinancialPeriodsLeft = (si.DepreciationPeriodLeft != (NullableInt32)DBNull.Value) ? si.DepreciationPeriodLeft : 60;
                 dh.DepreciationPeriodNo = fp.FinancialPeriodIndex;
             }
-            decimal extraCost;
-            extraCost = 0;
-            extraCost = GetTotalExtraCosts(si, m_retriever);
+            decimal extraCost = GetTotalExtraCosts(si, m_retriever);
             // The net book value starts as extra costs plus the item value, or just the extras
             // when ItemValue is null; for example, ItemValue 1000 with 50 of extra costs gives
             // 1050.

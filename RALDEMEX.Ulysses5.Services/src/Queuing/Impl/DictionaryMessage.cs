@@ -60,8 +60,7 @@ namespace RALDEMEX.Ulysses5.Services.Queuing.Impl
 			}
 			else
 			{
-				IDictionary<string, object> mydata = adapter.ToDictionary(data, 1);
-				m_data = mydata;
+				m_data = adapter.ToDictionary(data, 1);
 			}
         }
 

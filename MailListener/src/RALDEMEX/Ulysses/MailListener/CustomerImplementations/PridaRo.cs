@@ -131,8 +131,6 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
         {
             try
             {
-                string subject = message.Subject;
-
                 string body = message.TextBody;
 
                 XmlDocument doc = new XmlDocument();
