@@ -13,7 +13,7 @@ namespace RALDEMEX.Ulysses5.Client.Impl
 	[System.Runtime.InteropServices.ComVisibleAttribute(true)]
 	public class DateTimeField : DataField
 	{
-		private static readonly DateTime BaseDate = new DateTime(1899, 12, 30);
+		internal static readonly DateTime BaseDate = new DateTime(1899, 12, 30);
 		private DateTime? m_value = null;
 
 		public DateTime? Value

@@ -59,7 +59,7 @@ namespace RALDEMEX.Ulysses5.Client.Impl
 
 		public override DateTime AsDateTime
 		{
-			get { return isNull ? new DateTime(1899, 12, 30) : DateTime.Parse(Value); }
+			get { return isNull ? DateTimeField.BaseDate : DateTime.Parse(Value); }
 			set { Value = value.ToString(); }
 		}
 
