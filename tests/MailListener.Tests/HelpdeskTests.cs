@@ -44,6 +44,25 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 		}
 
 		[Fact]
+		public void RequestWhoseAttachmentCannotBeWrittenIsNotSaved()
+		{
+			Contact contact = KnownContact();
+			MimeMessage mail = Mail(contact.Email, "helpdesk@example.com", "Long name", null);
+			BodyBuilder body = new BodyBuilder { TextBody = "See attached." };
+			body.Attachments.Add(new string('x', 300) + ".txt", new byte[] { 1 });
+			mail.Body = body.ToMessageBody();
+			Drop("helpdesk", mail);
+			// the web form's request is saved later in the same pass, through the same session
+			Drop("webforms", Mail("web@example.com", "webforms@example.com", "Form", WebFormTests.Form(contact.Email, "Sales")));
+
+			RunListener();
+
+			Assert.Equal("Quote wanted", Find<Request>("Email", contact.Email).Single().ShortDescription);
+			Assert.Equal(1, Waiting("helpdesk"));
+			Empty("helpdesk");
+		}
+
+		[Fact]
 		public void UnknownAddressOfCustomersDomainLogsRequestForThatCustomer()
 		{
 			string domain = Unique("d") + ".example";

@@ -152,10 +152,13 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
                 try
                 {
                     InsertRequest(email, phone, category, description, remarks);
-                }
-                finally
-                {
                     SessionContext.Session.Transaction.Commit();
+                }
+                catch
+                {
+                    SessionContext.Session.Transaction.Rollback();
+                    SessionContext.CloseSession();
+                    throw;
                 }
                 return MessageProcessedStatus.Success;
             }

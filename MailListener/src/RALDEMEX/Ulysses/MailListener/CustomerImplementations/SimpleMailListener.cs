@@ -360,10 +360,13 @@ namespace RALDEMEX.Ulysses.MailListener.CustomerImplementations
 						this.AppendNote(simpleMessage);
 					else
 						this.InsertRequest(simpleMessage);
-				}
-				finally
-				{
 					SessionContext.Session.Transaction.Commit();
+				}
+				catch
+				{
+					SessionContext.Session.Transaction.Rollback();
+					SessionContext.CloseSession();
+					throw;
 				}
 
 				return MessageProcessedStatus.Success;
