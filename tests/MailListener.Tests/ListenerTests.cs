@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Xml;
 using RALDEMEX.Ulysses.U5.Mailing;
@@ -60,6 +61,32 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 			Assert.Contains("Ulysses Mail Listener stopped", log);
 		}
 
+		[Fact]
+		public void StopWaitsForTheRunningCheck()
+		{
+			string dir = CopyWithSettings(WithStatusProcessor(), "RunAsProgram", "false", "PopFrequency", "1000");
+			ProcessStartInfo info = new ProcessStartInfo("mono-service", "--no-daemon -l:" + Path.Combine(dir, "service.lock") + " MailListener.exe");
+			info.WorkingDirectory = dir;
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			info.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + Path.Combine(dir, "eventlog");
+			StringBuilder output = new StringBuilder();
+			using (Process service = Process.Start(info))
+			{
+				service.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
+				service.BeginOutputReadLine();
+				Assert.True(WaitFor(() => { lock (output) return output.ToString().Contains("set up"); }), "started");
+				// the check at start-up has found the mailbox empty; a later poll takes the slow mail
+				Thread.Sleep(2000);
+				Drop("helpdesk", Mail("s@example.com", "helpdesk@example.com", "Success", "slow"));
+				Assert.True(WaitFor(() => { lock (output) return output.ToString().Contains("checking"); }), "polled");
+				Process.Start("kill", service.Id.ToString()).WaitForExit();
+				Assert.True(service.WaitForExit(30000), "the service stopped");
+			}
+			string text = output.ToString();
+			Assert.True(text.Contains("processed Success") && text.IndexOf("processed Success") < text.IndexOf("torn down"), text);
+		}
+
 		private static string WithStatusProcessor()
 		{
 			Empty("helpdesk");
@@ -115,13 +142,18 @@ namespace RALDEMEX.Ulysses.MailListener.Tests
 	{
 		public MessageProcessedStatus ProcessMessage(IMailMessage msg)
 		{
+			if (msg.TextBody.StartsWith("slow"))
+			{
+				Console.WriteLine("checking");
+				Thread.Sleep(3000);
+			}
 			Console.WriteLine("processed " + msg.Subject);
 			return (MessageProcessedStatus)Enum.Parse(typeof(MessageProcessedStatus), msg.Subject);
 		}
 
-		public void GlobalSetup() { }
+		public void GlobalSetup() { Console.WriteLine("set up"); }
 		public void BatchSetup() { }
 		public void BatchCompleted() { }
-		public void GlobalTearDown() { }
+		public void GlobalTearDown() { Console.WriteLine("torn down"); }
 	}
 }

@@ -49,6 +49,12 @@ namespace RALDEMEX.Ulysses.MailListener
         /// teardown walks this list.
         /// </summary>
         private IList<MailingContext> m_mailers;
+        /// <summary>
+        /// Held for a whole check and by OnStop, so a stop waits for a running check to end;
+        /// m_stopped then keeps a check that was already due from running after the stop.
+        /// </summary>
+        private readonly object m_checkLock = new object();
+        private bool m_stopped;
 
         private System.ComponentModel.Container components = null;
 
@@ -198,6 +204,7 @@ namespace RALDEMEX.Ulysses.MailListener
                 MailingContext.Current.Processor.GlobalSetup();
             }
             logger.WriteEntry( "Ulysses Mail Listener started" );
+            m_stopped = false;
             // Called directly, so the first check happens at start-up rather than after one
             // interval. It also enables the timer, and OnStart returns only after this check.
             tmPoll_Elapsed( this, null );
@@ -208,8 +215,13 @@ namespace RALDEMEX.Ulysses.MailListener
         /// </summary>
         protected override void OnStop()
         {
-            // Disabled first so that no new check starts while the processors are being torn down.
-            tmPoll.Enabled = false;
+            // Disabled first, after any running check has ended, so that no check runs while the
+            // processors are being torn down.
+            lock( m_checkLock )
+            {
+                m_stopped = true;
+                tmPoll.Enabled = false;
+            }
 
             foreach( MailingContext ctx in m_mailers )
             {
@@ -230,21 +242,26 @@ namespace RALDEMEX.Ulysses.MailListener
 
         private void tmPoll_Elapsed( object sender, System.Timers.ElapsedEventArgs e )
         {
-            // Pausing the timer keeps checks from overlapping, so the interval runs from the end
-            // of one check to the start of the next.
-            tmPoll.Enabled = false;
-            try
+            lock( m_checkLock )
             {
-                CheckMails();
+                if( m_stopped )
+                    return;
+                // Pausing the timer keeps checks from overlapping, so the interval runs from the
+                // end of one check to the start of the next.
+                tmPoll.Enabled = false;
+                try
+                {
+                    CheckMails();
+                }
+                catch( Exception ex )
+                {
+                    // Any exception is logged as an error, including the one raised for a Fatal
+                    // status. The timer is still re-enabled so polling continues, but the remaining
+                    // contexts in that pass are skipped.
+                    logger.WriteEntry( ex.Message + "\n" + ex.StackTrace, EventLogEntryType.Error );
+                }
+                tmPoll.Enabled = true;
             }
-            catch( Exception ex )
-            {
-                // Any exception is logged as an error, including the one raised for a Fatal
-                // status. The timer is still re-enabled so polling continues, but the remaining
-                // contexts in that pass are skipped.
-                logger.WriteEntry( ex.Message + "\n" + ex.StackTrace, EventLogEntryType.Error );
-            }
-            tmPoll.Enabled = true;
         }
 
         private void CheckMails()
