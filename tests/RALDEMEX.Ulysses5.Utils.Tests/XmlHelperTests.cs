@@ -7,7 +7,7 @@ public class XmlHelperTests
 	[Fact]
 	public void XmlizedTextReadsBackUnchanged()
 	{
-		string text = "a<b> & c\\d\r\nnext";
+		string text = "a<b> & c\\d\r\nnext c:\\new\\\\ranks";
 		Assert.Equal(text, XmlHelper.DeXmlize(XmlHelper.Xmlize(text)));
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace RALDEMEX.Ulysses5.Utils.Profile.XmlUtils
@@ -26,15 +27,14 @@ namespace RALDEMEX.Ulysses5.Utils.Profile.XmlUtils
 		{
 			if (null == data ) return null;
 
-			return (data
+			// The backslash escapes are read in one pass from the left, so an escaped backslash
+			// before an n stays a backslash and an n.
+			return (Regex.Replace( data, @"\\[\\nr]", m => m.Value == "\\n" ? "\n" : m.Value == "\\r" ? "\r" : "\\" )
 				.Replace( "&lt;", "<" ))
 				.Replace( "&gt;", ">" )
-				.Replace("\\n", "\n" )
-				.Replace("\\r", "\r" )
 				.Replace("&ret;", "\n" )
 				.Replace("&tab;", "\t" )
-				.Replace("&amp;", "&" )
-				.Replace("\\\\", "\\" );
+				.Replace("&amp;", "&" );
 		}
 
 		public static string Xmlize( string data )
