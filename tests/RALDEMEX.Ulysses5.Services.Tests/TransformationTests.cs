@@ -69,7 +69,8 @@ public class TransformationTests
 		Assert.Equal(3.0, new Add { FirstField = "d", SecondField = "d", DestinationField = "r" }.Transform(src, dst));
 		Assert.Equal(3, new Add { FirstField = "none", SecondField = "i", DestinationField = "r" }.Transform(src, dst));
 		Assert.Equal("ab", new Add { FirstField = "s", DestinationField = "r" }.Transform(src, dst));
-		Assert.Throws<InvalidCastException>(() => new Add { FirstField = "i", SecondField = "d", DestinationField = "r" }.Transform(src, dst));
+		Assert.Equal(4.5, new Add { FirstField = "i", SecondField = "d", DestinationField = "r" }.Transform(src, dst));
+		Assert.Equal("3ab", new Add { FirstField = "i", SecondField = "s", DestinationField = "r" }.Transform(src, dst));
 	}
 
 	[Fact]

@@ -80,21 +80,20 @@ will be attempted, otherwise, concatenation will take place. ")]
                 return destination[DestinationField];
             }
 
-            // Only data1's runtime type picks the branch: "ab" with 5 gives "ab5", 3 with 4 gives
-            // 7, and a DateTime with "x" falls through to the last branch and is joined as text.
+            // data1's runtime type picks the branch, and a number is summed only with a number:
+            // "ab" with 5 gives "ab5", 3 with 4 gives 7, 3 with 0.5 gives 3.5, 3 with "x" gives
+            // "3x", and a DateTime with "x" falls through to the last branch and is joined as text.
             if( data1 is string )
             {
                 destination[DestinationField] = data1.ToString()+data2.ToString();
             }
-            else if( data1 is int )
+            else if( data1 is int && data2 is int )
             {
-                // The unboxing casts need data2 to be exactly data1's numeric type. An int paired
-                // with a double or a string throws InvalidCastException.
                 destination[DestinationField] = (int)data1+(int)data2;
             }
-            else if( data1 is double )
+            else if( (data1 is int || data1 is double) && (data2 is int || data2 is long || data2 is double) )
             {
-                destination[DestinationField] = (double)data1+(double)data2;
+                destination[DestinationField] = System.Convert.ToDouble(data1)+System.Convert.ToDouble(data2);
             }
             else
             {
