@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using RALDEMEX.Ulysses5.Services.Scheduling;
 using Xunit;
@@ -7,6 +8,7 @@ public class CronTickerTests
 	class Ticker : CronTicker
 	{
 		public Ticker(int lastMinute) { m_lastMinute = lastMinute; }
+		public IList<int> WeekDays { get { return m_weekDays; } }
 	}
 
 	[Fact]
@@ -16,6 +18,14 @@ public class CronTickerTests
 		var t = new Ticker(59);
 		t.ParseCronLine("0 * * * *");
 		Assert.True(Task.Run(() => t.WaitForCron()).Wait(61000));
+	}
+
+	[Fact]
+	public void SundayWrittenZeroIsTheSundayThatTheClockGives()
+	{
+		var t = new Ticker(0);
+		t.ParseCronLine("0 12 * * 0");
+		Assert.Contains(7, t.WeekDays);
 	}
 
 	[Fact]

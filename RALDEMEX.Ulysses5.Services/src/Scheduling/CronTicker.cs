@@ -156,6 +156,9 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
                     monthDays = ParseTimes(parameters[2], 01, 31);
                     weekDays = ParseTimes(parameters[4], 01, 07);
                 }
+            // Sunday may be written 0, as in standard cron, or 7, as getWeekDay gives it.
+            if (weekDays.Contains(0))
+                weekDays.Add(7);
             // Fields are assigned only after every part has parsed, so a parse error leaves the
             // previous schedule in use.
             m_months=months;
@@ -234,7 +237,7 @@ namespace RALDEMEX.Ulysses5.Services.Scheduling
 
         /// <summary>
         /// Maps Sunday to 7 and Monday–Saturday to 1–6, matching the 1–7 weekday range parsed from
-        /// the schedule.
+        /// the schedule, where ParseCronLine adds 7 for a 0.
         /// </summary>
         private int getWeekDay(DateTime date)
         {
